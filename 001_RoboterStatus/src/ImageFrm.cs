@@ -291,6 +291,7 @@ namespace RoboterStatus
 				// try-catch, um evtl. Verbindungsprobleme abzufangen
 				try
 				{
+					Abbruch = false;
 					Directory.CreateDirectory(_PTBurnPfad + "\\" + ZeitDatei);
 					// Each start click appends to the list, and the job files always reference
 					// element 0.

@@ -59,9 +59,11 @@ namespace RoboterStatus
                 f.ForeColor = Text;
                 // Keeps padding that was set in the designer; only forms without padding get 4 px.
                 if (f.Padding == Padding.Empty) f.Padding = new Padding(4);
+#if NET9_0_OR_GREATER
                 f.FormCaptionBackColor = Surface;
                 f.FormCaptionTextColor = Text;
                 f.FormBorderColor = Border;
+#endif
             }
             ApplyRecursive(root);
         }

@@ -42,7 +42,7 @@ public class Preview : IxnotorForm
 
             // The form checks every 1000 ms until the preview file appears.
             this.timer1.Enabled = true;
-            this.label1.Text = RoboterStatus.Resources.RStatusSprache.PreviewImage_Wait;
+            this.label1.Text = Resources.RStatusSprache.PreviewImage_Wait;
         }
 
     }

@@ -77,7 +77,7 @@ namespace RoboterStatus
             RoboterTyp = _RobotType;
             // For types "6" and "11" the left bin and the kiosk checkbox are disabled, and kiosk
             // is cleared.
-            if (RoboterTyp == "6" || RoboterTyp == "11" || chk_kioskmode.Checked)
+            if (RoboterTyp == "6" || RoboterTyp == "11")
             {
                 cb_binLeft.Enabled = false;
                 lb_linker_bin.Enabled = false;
@@ -127,9 +127,9 @@ namespace RoboterStatus
                 // This runs before the rest of the file is written, so the kiosk request is
                 // already committed even if a later write fails.
                 SetzeKioskModus();
-                // For types "6" and "11", or in kiosk mode, the left bin is written with the right
-                // bin's medium.
-                if (RoboterTyp == "6" || RoboterTyp == "11" || chk_kioskmode.Checked)
+                // For types "6" and "11", or outside kiosk mode, the left bin is written with the
+                // right bin's medium.
+                if (RoboterTyp == "6" || RoboterTyp == "11" || !chk_kioskmode.Checked)
                 {
                     cb_binLeft.Text = cb_binRight.Text;
                 }

@@ -243,6 +243,7 @@ namespace RoboterStatus
 			if (File.Exists(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"))
 			{
 				XmlDocument xmlDocument = new XmlDocument();
+				xmlDocument.XmlResolver = null;
 				xmlDocument.Load(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml");
 				MedienTypRechts = XmlText(xmlDocument, "/RoboterConfig/cb_binRight", MedienTypRechts);
 				MedienTypLinks = XmlText(xmlDocument, "/RoboterConfig/cb_binLeft", MedienTypLinks);
@@ -625,7 +626,7 @@ namespace RoboterStatus
 					{
 						_InkType0 = 1;
 					}
-					toolTip1.SetToolTip(pg_ink0, Farben[_InkType0] + ": " + ((object)pg_ink0).ToString() + "%");
+					toolTip1.SetToolTip(pg_ink0, Farben[_InkType0] + ": " + value + "%");
 					pg_ink0.Segment1Color = PatronenFarbe[_InkType0];
 					pg_ink0.Text = Farben[_InkType0] + ": ";
 				};
@@ -650,7 +651,7 @@ namespace RoboterStatus
 						pg_ink1.Value = 0.0;
 					}
 					pg_ink1.Segment1Color = PatronenFarbe[_InkType1];
-					pg_ink1.Text = PatronenFarbe[_InkType1].ToString() + ": ";
+					pg_ink1.Text = Farben[_InkType1] + ": ";
 					if (_InkType1 == 0)
 					{
 						pg_ink1.Visible = false;
@@ -677,7 +678,7 @@ namespace RoboterStatus
 						pg_ink2.Value = 0.0;
 					}
 					pg_ink2.Segment1Color = PatronenFarbe[_InkType2];
-					pg_ink2.Text = PatronenFarbe[_InkType2].ToString() + ": ";
+					pg_ink2.Text = Farben[_InkType2] + ": ";
 				};
 				Invoke(method);
 			}
@@ -700,7 +701,7 @@ namespace RoboterStatus
 						pg_ink3.Value = 0.0;
 					}
 					pg_ink3.Segment1Color = PatronenFarbe[_InkType3];
-					pg_ink3.Text = PatronenFarbe[_InkType3].ToString() + ": ";
+					pg_ink3.Text = Farben[_InkType3] + ": ";
 				};
 				Invoke(method);
 			}
@@ -723,7 +724,7 @@ namespace RoboterStatus
 						pg_ink4.Value = 0.0;
 					}
 					pg_ink4.Segment1Color = PatronenFarbe[_InkType4];
-					pg_ink4.Text = PatronenFarbe[_InkType4].ToString() + ": ";
+					pg_ink4.Text = Farben[_InkType4] + ": ";
 				};
 				Invoke(method);
 			}
@@ -1206,16 +1207,12 @@ namespace RoboterStatus
 
 		private void ereignislisteLeerenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			dataGridView1.SelectAll();
-			foreach (DataGridViewRow item in (IEnumerable)dataGridView1.Rows)
-			{
-				dataGridView1.Rows.Remove(item);
-			}
+			dataGridView1.Rows.Clear();
 		}
 
 		private void showIniToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			new FormIniShow(_RobotINiFile, _RobotName).ShowDialog();
+			new FormIniShow(_PTBurnPfad + "\\Status\\" + _RobotINiFile, _RobotName).ShowDialog();
 		}
 
 		/// <summary>
@@ -1704,6 +1701,7 @@ namespace RoboterStatus
 			this.dataGridView1.ShowRowErrors = false;
 			this.dataGridView1.Size = new System.Drawing.Size(335, 119);
 			this.dataGridView1.TabIndex = 23;
+			this.dataGridView1.DoubleClick += new System.EventHandler(dataGridView1_DoubleClick);
 			this.JobID.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 			this.JobID.HeaderText = "Job-ID";
 			this.JobID.Name = "JobID";
@@ -1719,18 +1717,23 @@ namespace RoboterStatus
 			this.neuJobToolStripMenuItem.Name = "neuJobToolStripMenuItem";
 			this.neuJobToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
 			this.neuJobToolStripMenuItem.Text = "Neuer Brenn Job";
+			this.neuJobToolStripMenuItem.Click += new System.EventHandler(neuJobToolStripMenuItem_Click);
 			this.neueAudioCDToolStripMenuItem.Name = "neueAudioCDToolStripMenuItem";
 			this.neueAudioCDToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
 			this.neueAudioCDToolStripMenuItem.Text = "Neue Audio CD";
+			this.neueAudioCDToolStripMenuItem.Click += new System.EventHandler(neueAudioCDToolStripMenuItem_Click);
 			this.iSOImageBrennenToolStripMenuItem.Name = "iSOImageBrennenToolStripMenuItem";
 			this.iSOImageBrennenToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
 			this.iSOImageBrennenToolStripMenuItem.Text = "ISO Image brennen";
+			this.iSOImageBrennenToolStripMenuItem.Click += new System.EventHandler(iSOImageBrennenToolStripMenuItem_Click);
 			this.ereignislisteLeerenToolStripMenuItem.Name = "ereignislisteLeerenToolStripMenuItem";
 			this.ereignislisteLeerenToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
 			this.ereignislisteLeerenToolStripMenuItem.Text = "Ereignisliste leeren";
+			this.ereignislisteLeerenToolStripMenuItem.Click += new System.EventHandler(ereignislisteLeerenToolStripMenuItem_Click);
 			this.showIniToolStripMenuItem.Name = "showIniToolStripMenuItem";
 			this.showIniToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
 			this.showIniToolStripMenuItem.Text = "Show Ini";
+			this.showIniToolStripMenuItem.Click += new System.EventHandler(showIniToolStripMenuItem_Click);
 			this.lb_systemstatus.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.lb_systemstatus.AutoSize = true;
 			this.lb_systemstatus.ImeMode = ImeMode.NoControl;
@@ -1993,6 +1996,7 @@ namespace RoboterStatus
 			base.Controls.Add(this.pg_drive1);
 			base.Controls.Add(this.lb_errorLabel);
 			this.MaximumSize = new System.Drawing.Size(1280, 1024);
+			this.ContextMenuStrip = this.contextMenu;
 			base.Name = "RoboterStatus";
 			base.Size = new System.Drawing.Size(478, 278);
 			base.Load += new System.EventHandler(RoboterAnsicht_Load);

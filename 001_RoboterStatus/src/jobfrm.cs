@@ -243,6 +243,7 @@ namespace RoboterStatus
                 }
                 try
                 {
+                    Abbruch = false;
                     _MedienTyp = comboBox1.SelectedItem.ToString();
                     // The target folder is created before the copy starts. Any failure while
                     // setting up is swallowed and the dialog stays open.
@@ -341,7 +342,7 @@ namespace RoboterStatus
                         {
                             FileInfo fileInfo = new FileInfo(tb_Druckdatei.Text);
                             str1 = fileInfo.Extension;
-                            System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + str1);
+                            System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + str1, true);
                             jrqDatei.WriteLine("PrintLabel = " + _ServerPTBurn + "\\" + ZeitDatei + str1);
                         }
                         if (rb_print_form.Checked)

@@ -1,0 +1,99 @@
+// Stand-in for the Windows service manager's ServiceController (System.ServiceProcess): Mono on
+// Linux does not implement ServiceName's setter, Status, Start or Stop. The one service it knows is
+// "PTBurnService", the burning-service stand-in program (stubs/PTBurnService) beside this library:
+// Running while that program runs, Stopped otherwise; Start() starts it, Stop() ends it.
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace System.ServiceProcess
+{
+    public enum ServiceControllerStatus
+    {
+        Stopped = 1,
+        StartPending = 2,
+        StopPending = 3,
+        Running = 4,
+        ContinuePending = 5,
+        PausePending = 6,
+        Paused = 7
+    }
+
+    public class ServiceController : System.ComponentModel.Component
+    {
+        public const string BurnServiceName = "PTBurnService";
+
+        public ServiceController() { }
+
+        public ServiceController(string name) : this(name, ".") { }
+
+        public ServiceController(string name, string machineName)
+        {
+            ServiceName = name;
+            MachineName = machineName;
+        }
+
+        public string ServiceName { get; set; } = "";
+
+        public string MachineName { get; set; } = ".";
+
+        /// <summary>Folder of the service program's state: the id of its running process and its last folder.</summary>
+        public static string StateFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), BurnServiceName);
+
+        public static string PidFile => Path.Combine(StateFolder, "service.pid");
+
+        public ServiceControllerStatus Status
+        {
+            get
+            {
+                CheckKnown();
+                return RunningProcess() != null ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
+            }
+        }
+
+        public void Start()
+        {
+            CheckKnown();
+            if (RunningProcess() != null)
+                throw new InvalidOperationException("Cannot start service " + ServiceName + " on computer '" + MachineName + "'. An instance of the service is already running.");
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(ServiceController).Assembly.Location), BurnServiceName + ".exe");
+            if (!File.Exists(exe))
+                throw new InvalidOperationException("Cannot start service " + ServiceName + " on computer '" + MachineName + "'. The service program " + exe + " was not found.");
+            Process.Start(new ProcessStartInfo(exe) { UseShellExecute = false, CreateNoWindow = true });
+            // The real service manager answers StartPending at once; the stand-in waits until the
+            // program has announced itself, so that Status reads Running right after Start.
+            for (int i = 0; i < 100 && RunningProcess() == null; i++)
+                Thread.Sleep(100);
+        }
+
+        public void Stop()
+        {
+            CheckKnown();
+            Process process = RunningProcess();
+            if (process == null)
+                throw new InvalidOperationException("Cannot stop " + ServiceName + " service on computer '" + MachineName + "'. The service has not been started.");
+            process.Kill();
+            process.WaitForExit(5000);
+            File.Delete(PidFile);
+        }
+
+        private void CheckKnown()
+        {
+            if (ServiceName != BurnServiceName)
+                throw new InvalidOperationException("Service " + ServiceName + " was not found on computer '" + MachineName + "'.");
+        }
+
+        private static Process RunningProcess()
+        {
+            try
+            {
+                Process process = Process.GetProcessById(int.Parse(File.ReadAllText(PidFile).Trim()));
+                return process.HasExited ? null : process;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}
