@@ -14,19 +14,38 @@ namespace Tests
     /// </summary>
     static class Ui
     {
-        /// <summary>Runs <paramref name="body"/> on a new STA thread and rethrows what it throws.</summary>
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        /// <summary>
+        /// The one UI thread of all tests: under Mono, work that controls finish in the background
+        /// (BackgroundWorker, PictureBox) returns to the first UI thread a process made.
+        /// </summary>
+        private static readonly Thread UiThread = StartUiThread();
+
+        private static Thread StartUiThread()
+        {
+            Thread thread = new Thread(() => { foreach (Action work in Work.GetConsumingEnumerable()) work(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>Runs <paramref name="body"/> on the UI thread and rethrows what it throws.</summary>
         public static void Run(Action body)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 try { body(); }
                 catch (Exception ex) { error = ex; }
-                finally { foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose(); }
+                finally
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    done.Set();
+                }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(3)))
+            if (!UiThread.IsAlive || !done.Wait(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("The UI thread did not end.");
             if (error != null)
                 throw new TargetInvocationException(error.Message, error);

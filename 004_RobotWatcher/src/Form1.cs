@@ -26,6 +26,7 @@ namespace RobotWatcher
         {
             bool exit = false;
             InitializeComponent();
+            IniCopyTimer.Interval = Properties.Settings.Default.TimeOut;
 
             if (Directory.Exists(Properties.Settings.Default.PTBurnPath))
                 PTBurnPfad = Properties.Settings.Default.PTBurnPath;
@@ -85,12 +86,12 @@ namespace RobotWatcher
             }
             else
             {
-                // Application.Exit only posts the shutdown. The exit flag keeps the rest of the
-                // constructor from running, and it keeps the timer off.
+                // The form closes itself once loaded, which ends Application.Run. The exit flag
+                // keeps the rest of the constructor from running, and it keeps the timer off.
                 MessageBox.Show("Please install PTBurn first, the program wil now stop! Restart it after you installed PTBurn");
                 exit = true;
                 IniCopyTimer.Enabled = false;
-                Application.Exit();
+                Load += delegate { Close(); };
             }
 
             if (exit == false)
@@ -569,10 +570,14 @@ namespace RobotWatcher
         {
             KonfigFrm frm = new KonfigFrm();
             frm.ShowDialog();
-            // The dialog may have changed the settings, so the paths are rebuilt. StatusDir and
-            // the work folder name keep the values read at startup.
+            // The dialog may have changed the settings, so the paths are rebuilt, also in the views.
             PTBurnPfad = Properties.Settings.Default.PTBurnPath;
             MainINI = Properties.Settings.Default.PTBurnPath + "\\" + Properties.Settings.Default.TmpPfad + "\\" + Properties.Settings.Default.StatusIni;
+            StatusDir = Properties.Settings.Default.StatusDir;
+            StatusIni = Properties.Settings.Default.StatusIni;
+            TmpWorkDir = Properties.Settings.Default.TmpPfad;
+            for (int i = 0; i < AnzahlRoboter; i++)
+                Ansichten[i].PTBurnPfad = PTBurnPfad;
             // Disabling and re-enabling the timer applies the new interval and restarts the
             // countdown.
             IniCopyTimer.Enabled = false;
