@@ -303,8 +303,9 @@ namespace RoboterStatus
             b.FlatAppearance.MouseDownBackColor = AccentLight;
             b.BackColor = ButtonBack;
             b.ForeColor = Text;
-            // knappes Innenpolster
-            b.Padding = new Padding(6, 1, 6, 1);
+            // knappes Innenpolster, nur seitlich: unter Mono bliebe einem 23 px hohen Button
+            // mit Polster oben und unten kein Platz für seine Schrift.
+            b.Padding = new Padding(6, 0, 6, 0);
             // Primary buttons get the base style first and the primary colours on top.
             if (b.Tag is string tag && tag == "primary") MakePrimary(b);
         }
