@@ -101,11 +101,16 @@ GoodDiscs = 1
             {
                 RoboterStatus.RoboterStatus view = View(Ui.NewFolder(), 2);
                 PictureBox left = Ui.Field<PictureBox>(view, "pictureLeftBin"), right = Ui.Field<PictureBox>(view, "pictureRightBin");
-                // 50-disc bins: 30 discs are 16 on the left scale and 15 on the right, both BIN3.
+                // 50-disc bins: 30 discs are 16 on the left scale and 15 on the right, both BIN3;
+                // a full bin is full on either side.
                 view.DiscsInLeft = "30";
                 view.DiscsInRight = "30";
                 Assert.Same(Bilder.BIN3, left.Image);
                 Assert.Same(Bilder.BIN3, right.Image);
+                view.DiscsInLeft = "50";
+                view.DiscsInRight = "50";
+                Assert.Same(Bilder.BIN5, left.Image);
+                Assert.Same(Bilder.BIN5, right.Image);
                 // 20-disc bins: a full bin is shown full, 5 discs as BIN2.
                 view.SetRobotType = 6;
                 view.DiscsInLeft = "20";

@@ -785,13 +785,17 @@ namespace RoboterStatus
 				}
 				// Disc counts are scaled onto the 0–25 scale of the bin images. For 50-disc bins,
 				// values other than 0 and 50 become half plus one; for example, 30 becomes 16,
-				// which shows BIN3.
+				// which shows BIN3. A full bin of 50 becomes 25.
 				if (RoboTypeMaxDiscInBin == 50 && result != 0 && result != 50)
 				{
 					checked
 					{
 						result = result / 2 + 1;
 					}
+				}
+				if (RoboTypeMaxDiscInBin == 50 && result == 50)
+				{
+					result = 25;
 				}
 				// For 20-disc bins, counts from 1 to 19 are raised by 2 and a full bin of 20
 				// becomes 25. For example, 5 becomes 7, which shows BIN2, and 20 shows BIN5. Bins

@@ -6,6 +6,7 @@ using System.Media;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using RoboterStatus;
 
 namespace RoboSplitV2 {
     public partial class Form1 : System.Windows.Forms.Form {
@@ -106,9 +107,10 @@ namespace RoboSplitV2 {
             else
                 MessageBox.Show(RoboSplitV2.Resources.sprache.ptburnpath_not_exist, RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             //prüfung ob jobs noch vorhanden sind
-            string[] filesINP = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.inp", SearchOption.TopDirectoryOnly);
-            string[] filesQRJ = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.QRJ", SearchOption.TopDirectoryOnly);
-            string[] filesJRQ = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.JRQ", SearchOption.TopDirectoryOnly);
+            bool pfadVorhanden = System.IO.Directory.Exists(RoboSplitV2.Properties.Settings.Default.PTBurnPath);
+            string[] filesINP = pfadVorhanden ? System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.inp", SearchOption.TopDirectoryOnly) : new string[0];
+            string[] filesQRJ = pfadVorhanden ? System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.qrj", SearchOption.TopDirectoryOnly) : new string[0];
+            string[] filesJRQ = pfadVorhanden ? System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.jrq", SearchOption.TopDirectoryOnly) : new string[0];
             // Job files left from an earlier session are offered for deletion. Each delete has its
             // own catch so one locked file does not stop the rest.
             if (filesINP.Length != 0 || filesJRQ.Length != 0 || filesQRJ.Length != 0) {
@@ -517,6 +519,7 @@ namespace RoboSplitV2 {
             string strPath = Application.StartupPath + "\\Resources\\8point.wav";
             try {
                 System.Media.SoundPlayer player = new System.Media.SoundPlayer(strPath);
+                player.Load();      // Mono lädt sonst erst in Play, auf einem anderen Thread, wo ein Fehler das Programm beendet
                 for (int i = 0; i < 5; i++) {
                     player.Play();
                     System.Threading.Thread.Sleep(2000);
@@ -529,6 +532,7 @@ namespace RoboSplitV2 {
         private void btn_go_Click(object sender, EventArgs e) {
             SystemStatusTimer.Enabled = true;                   //show production errors
             JobsProgressBar.Value = 0;                          //zero progressbar
+            DiscsErledigt = 0;
             ProduktionsStartZeit = DateTime.Now;                //start new timerlog for production
             string strJobID = "1";
             //lösche alle alten Dateien im Ausgabeordner
@@ -663,7 +667,7 @@ namespace RoboSplitV2 {
         private void DataGridViewImport_CellMouseEnter(object sender, DataGridViewCellEventArgs e) {
             // The tooltip text is rebuilt from the status file each time the pointer enters a
             // cell. A missing status file leaves it empty.
-            if (e.RowIndex > 0 && e.ColumnIndex > 0) {
+            if (e.RowIndex >= 0 && e.ColumnIndex > 0) {
                 //finde statusspalte
                 if (e.ColumnIndex == DataGridViewImport.Columns.Count - 1) {
                     DataGridViewCell CellEnter = DataGridViewImport[e.ColumnIndex, e.RowIndex];

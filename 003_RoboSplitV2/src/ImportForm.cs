@@ -233,9 +233,9 @@ namespace RoboSplitV2
             //// Alle Muster anwenden
             if (File.Exists(tb_filename.Text))
             {
-                // The pattern built above goes to Regex.Split as is, so delimiter characters with
-                // a regex meaning, such as | or ., act as pattern syntax. An empty text delimiter
-                // leaves only the field delimiter in the pattern.
+                // The pattern built above is escaped for Regex.Split, as JobSetting does, so | or .
+                // split as plain characters. An empty text delimiter leaves only the field
+                // delimiter in the pattern.
                 using (var File32 = new StreamReader(tb_filename.Text, encoder))
                 {
                     string line;
@@ -260,7 +260,7 @@ namespace RoboSplitV2
                         line = line.Substring(0, line.Length - tb_TextDelimiter.Text.Trim().Length);
                     }
                     // Zeile am Delimiter auseinandernehmen und Anzahl der Spalten feststellen
-                    var Values = Regex.Split(line, algo);
+                    var Values = Regex.Split(line, Regex.Escape(algo));
                     // Regeln auffüllen
                     for (var lauf = 0; lauf < Values.Length; lauf++)
                     {

@@ -1,4 +1,3 @@
-using Robo.Print.Light;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -155,7 +154,7 @@ namespace RoboSplitV2
                                 {
                                     MessageBox.Show(ex.Message);
                                 }
-                                if (i == (tb.Rows.Count - 2) && einzel_zeile.Length > 0)
+                                if (i == (tb.Columns.Count - 2) && einzel_zeile.Length > 0)
                                     nrzeile[i + 1] = einzel_zeile;
                             }
 

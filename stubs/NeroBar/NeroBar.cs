@@ -83,7 +83,9 @@ namespace JCS.Components
             }
             e.Graphics.DrawRectangle(Pens.Gray, frame);
             string text = Text + (PercentageShow ? Math.Round(_value) + "%" : "");
-            TextRenderer.DrawText(e.Graphics, text, Font, frame, ForeColor, Flags(TextAlign));
+            // Light text on a dark filling, so that the text stays readable on black ink.
+            Color textColor = _value >= 50.0 && Segment1Color.GetBrightness() < 0.3f ? Color.White : ForeColor;
+            TextRenderer.DrawText(e.Graphics, text, Font, frame, textColor, Flags(TextAlign));
         }
 
         private static TextFormatFlags Flags(ContentAlignment align)
