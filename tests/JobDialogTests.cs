@@ -25,26 +25,19 @@ namespace Tests
         /// </summary>
         private static List<string> Bedienen(Form dialog, Action bedienen, params string[] dateien)
         {
-            Queue<string> namen = new Queue<string>(dateien);
             return Ui.Answering(() => dialog.ShowDialog(), DialogResult.OK, form =>
             {
-                if (form == dialog)
-                    dialog.BeginInvoke(new Action(() =>
-                    {
-                        bedienen();
-                        // A job closes the dialog once written; one that is not ends the wait here.
-                        if (!Ui.WaitFor(() => !dialog.Visible))
-                            dialog.Close();
-                    }));
-                else if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
-                {
-                    form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = namen.Dequeue();
-                    form.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                }
-                else
+                if (form != dialog)
                     return false;
+                dialog.BeginInvoke(new Action(() =>
+                {
+                    bedienen();
+                    // A job closes the dialog once written; one that is not ends the wait here.
+                    if (!Ui.WaitFor(() => !dialog.Visible))
+                        dialog.Close();
+                }));
                 return true;
-            });
+            }, dateien);
         }
 
         private static T F<T>(object dialog, string name) => Ui.Field<T>(dialog, name);

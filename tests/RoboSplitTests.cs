@@ -30,14 +30,6 @@ namespace Tests
 
         private static void Click(object form, string item) => F<ToolStripItem>(form, item).PerformClick();
 
-        private static bool Until(Func<bool> condition, int ms = 20000)
-        {
-            for (DateTime end = DateTime.Now.AddMilliseconds(ms); !condition(); Thread.Sleep(50))
-                if (DateTime.Now > end)
-                    return false;
-            return true;
-        }
-
         private static void StopService()
         {
             ServiceController service = new ServiceController("PTBurnService");
@@ -57,7 +49,7 @@ namespace Tests
             StopService();
             string exe = Path.Combine(Path.GetDirectoryName(typeof(ServiceController).Assembly.Location), "PTBurnService.exe");
             Process.Start(new ProcessStartInfo(exe, spool + " " + robots + options) { UseShellExecute = false });
-            Assert.True(Until(() => File.Exists(Path.Combine(spool, "Status", "SystemStatus.txt"))));
+            Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(spool, "Status", "SystemStatus.txt"))));
             S.PTBurnPath = spool;
             return spool;
         }
@@ -113,25 +105,18 @@ namespace Tests
 
         private static List<string> Answer(Action action, Func<Form, bool> which, Action<Form> fill, params string[] files)
         {
-            Queue<string> names = new Queue<string>(files);
             Exception failed = null;
             List<string> texts = Ui.Answering(action, DialogResult.OK, f =>
             {
-                if (which(f))
-                    f.BeginInvoke((Action)(() =>
-                    {
-                        try { fill(f); }
-                        catch (Exception ex) { failed = ex; f.Close(); }
-                    }));
-                else if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
-                {
-                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = names.Dequeue();
-                    f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-                }
-                else
+                if (!which(f))
                     return false;
+                f.BeginInvoke((Action)(() =>
+                {
+                    try { fill(f); }
+                    catch (Exception ex) { failed = ex; f.Close(); }
+                }));
                 return true;
-            });
+            }, files);
             if (failed != null)
                 throw new TargetInvocationException(failed.Message, failed);
             return texts;
@@ -210,7 +195,7 @@ namespace Tests
             }
             finally { Environment.CurrentDirectory = cwd; }
             Assert.Equal(new[] { sprache.ptburnpath_not_exist, sprache.startupPTBurnServiceNotRunning }, boxes);
-            Assert.True(Until(() => Children("PTBurnController.exe").Any()));
+            Assert.True(Ui.WaitFor(() => Children("PTBurnController.exe").Any()));
             foreach (int id in Children("PTBurnController.exe"))
                 Process.GetProcessById(id).Kill();
         }
@@ -513,7 +498,7 @@ namespace Tests
                 Ui.Run(() => Click(Open(), "robotWatcherToolStripMenuItem"));
             }
             finally { Environment.CurrentDirectory = cwd; }
-            Assert.True(Until(() => Children("RobotWatcher.exe").Any()));
+            Assert.True(Ui.WaitFor(() => Children("RobotWatcher.exe").Any()));
             foreach (int id in Children("RobotWatcher.exe"))
                 Process.GetProcessById(id).Kill();
         }

@@ -68,11 +68,13 @@ namespace Tests
         /// <summary>
         /// Runs <paramref name="action"/> while every form that opens is handed to
         /// <paramref name="answer"/>, which closes it or leaves it (returns false). Message boxes
-        /// are closed with <paramref name="button"/>; their texts are returned in order.
+        /// are closed with <paramref name="button"/>; their texts are returned in order. File
+        /// dialogs get the next name of <paramref name="files"/>.
         /// </summary>
-        public static List<string> Answering(Action action, DialogResult button = DialogResult.OK, Func<Form, bool> answer = null)
+        public static List<string> Answering(Action action, DialogResult button = DialogResult.OK, Func<Form, bool> answer = null, params string[] files)
         {
             List<string> texts = new List<string>();
+            Queue<string> names = new Queue<string>(files);
             HashSet<Form> done = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
             timer.Tick += (sender, e) =>
@@ -86,6 +88,12 @@ namespace Tests
                         done.Add(form);
                         texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                         form.DialogResult = button;
+                    }
+                    else if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                    {
+                        done.Add(form);
+                        form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = names.Dequeue();
+                        form.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
                     }
                     else if (answer != null && answer(form))
                         done.Add(form);

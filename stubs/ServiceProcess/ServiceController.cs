@@ -21,7 +21,7 @@ namespace System.ServiceProcess
 
     public class ServiceController : System.ComponentModel.Component
     {
-        public const string BurnServiceName = "PTBurnService";
+        private const string BurnServiceName = "PTBurnService";
 
         public ServiceController() { }
 
@@ -38,9 +38,9 @@ namespace System.ServiceProcess
         public string MachineName { get; set; } = ".";
 
         /// <summary>Folder of the service program's state: the id of its running process and its last folder.</summary>
-        public static string StateFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), BurnServiceName);
+        private static string StateFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), BurnServiceName);
 
-        public static string PidFile => Path.Combine(StateFolder, "service.pid");
+        private static string PidFile => Path.Combine(StateFolder, "service.pid");
 
         public ServiceControllerStatus Status
         {
