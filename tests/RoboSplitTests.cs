@@ -406,6 +406,8 @@ namespace Tests
                 Assert.Equal(new[] { "MESSAGE = ABORT", "ClientID = RoboSplitV2" }, File.ReadAllLines(Path.Combine(spool, "3.ptm")));
                 Assert.True(Ui.WaitFor(() => Grid(form).Rows.Cast<DataGridViewRow>().All(r => r.DefaultCellStyle.BackColor == Color.Red)));
                 Assert.Equal(new[] { sprache.main_error, sprache.main_error, sprache.main_error }, Column(form, 4));
+                Ui.Call(form, "DataGridViewImport_CellMouseEnter", Grid(form), new DataGridViewCellEventArgs(4, 2));
+                Assert.Contains("12- " + PTErrors.JobError12, Grid(form)[4, 2].ToolTipText);
             });
         }
 
@@ -419,6 +421,7 @@ namespace Tests
                 Form1 form = Open();
                 form.SystemStatusTimer.Interval = 200;
                 Neu(form, import => FillDelimited(import, file));
+                Directory.Delete(Path.Combine(Path.GetDirectoryName(file), "disc2"), true);
                 Click(form, "btn_go");
                 Assert.True(Ui.WaitFor(() => F<ToolStripStatusLabel>(form, "lb_produktionszeit").Text != "", 60000));
                 DataGridViewCellEventArgs first = new DataGridViewCellEventArgs(4, 0);
@@ -429,6 +432,8 @@ namespace Tests
                 Assert.Contains(sprache.JobTimeFinished, boxes[0]);
                 Ui.Call(form, "DataGridViewImport_CellMouseEnter", Grid(form), first);
                 Assert.Equal(boxes[0], Grid(form)[4, 0].ToolTipText);
+                Ui.Call(form, "DataGridViewImport_CellMouseEnter", Grid(form), new DataGridViewCellEventArgs(4, 1));
+                Assert.Contains("1- " + PTErrors.JobError1, Grid(form)[4, 1].ToolTipText);
             });
         }
 
@@ -498,8 +503,9 @@ namespace Tests
                 Ui.Run(() => Click(Open(), "robotWatcherToolStripMenuItem"));
             }
             finally { Environment.CurrentDirectory = cwd; }
-            Assert.True(Ui.WaitFor(() => Children("RobotWatcher.exe").Any()));
-            foreach (int id in Children("RobotWatcher.exe"))
+            // Started under the path of the README's start of 004, it reads the same user settings.
+            Assert.True(Ui.WaitFor(() => Children("RobotWatcher/RobotWatcher.exe").Any()));
+            foreach (int id in Children("RobotWatcher/RobotWatcher.exe"))
                 Process.GetProcessById(id).Kill();
         }
 

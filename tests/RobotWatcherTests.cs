@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JCS.Components;
 using RoboterStatus;
@@ -133,11 +132,13 @@ namespace Tests
                 WriteStatus(spool, robots, "5", "Ink low", "0", "", "2");
                 Assert.True(Ui.WaitFor(() => banner.Visible && Label(form, "toolStripStatusErrorLabel") == "Ink low" && Label(form, "IniTicker") == "2"));
 
-                WriteStatus(spool, robots, "0", "", "22", "Align the printer", "3");
+                // Each tick sets the system's error, then the robot's: the robot's goes fully across the banner.
+                WriteStatus(spool, robots, "22", "Robot_A: align", "22", "Align the printer", "3");
                 Assert.True(Ui.WaitFor(() => Label(form, "IniTicker") == "3"));
+                Assert.Equal("Robot_A: align", Label(form, "toolStripStatusErrorLabel"));
+                // 60 steps of 10 ms outlast several of 004's ticks of 200 ms without the text starting again.
+                Assert.True(Ui.WaitFor(() => Ui.Field<string>(banner, "_text") == "Align the printer" && Ui.Field<int>(banner, "_versatz") >= 60));
                 Assert.True(banner.Visible);
-                Assert.Equal("Align the printer", Ui.Field<string>(banner, "_text"));
-                Assert.Equal("", Label(form, "toolStripStatusErrorLabel"));
 
                 WriteStatus(spool, robots, "", "", "0", "", "4");
                 Assert.True(Ui.WaitFor(() => Label(form, "IniTicker") == "4" && !banner.Visible));

@@ -24,10 +24,24 @@ namespace Tests
 
         private static Thread StartUiThread()
         {
+            ForgetEarlierRuns();
             Thread thread = new Thread(() => { foreach (Action work in Work.GetConsumingEnumerable()) work(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             return thread;
+        }
+
+        /// <summary>
+        /// Starts each run as the first: Mono's file dialog forgets the folder it showed last (where
+        /// that is gone it falls back to ~/Desktop, and where that is missing too it opens a box of
+        /// its own), and the programs' user settings go back to their defaults.
+        /// </summary>
+        private static void ForgetEarlierRuns()
+        {
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("RemoveClass", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "FileDialog" });
+            PTBurnController.Properties.Settings.Default.Reset();
+            RoboSplitV2.Properties.Settings.Default.Reset();
+            RobotWatcher.Properties.Settings.Default.Reset();
         }
 
         /// <summary>Runs <paramref name="body"/> on the UI thread and rethrows what it throws.</summary>

@@ -227,7 +227,7 @@ namespace RoboSplitV2 {
             else {                          //open RobotWatcher standalone
                 try {
                     // The relative path is resolved against the current working directory.
-                    System.Diagnostics.ProcessStartInfo processStartInfo = new System.Diagnostics.ProcessStartInfo("RobotWatcher\\RobotWatcher.exe");
+                    System.Diagnostics.ProcessStartInfo processStartInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine("RobotWatcher", "RobotWatcher.exe"));
                     System.Diagnostics.Process process = new System.Diagnostics.Process();
                     process.StartInfo = processStartInfo;
                     process.Start();

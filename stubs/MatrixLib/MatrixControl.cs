@@ -1,6 +1,8 @@
 // Stand-in for the outside MatrixLib.MatrixControl: an LED banner. SetText renders the text into a
 // grid of dots (OnColor lit, OffColor dark, on BkColor); DoScroll moves it one dot column per
 // interval in the given direction (Forward: right to left, Back: left to right), wrapping round.
+// While it scrolls, a new text takes over at its next step, and of texts set in between the last
+// one wins: a text set again and again keeps its place and goes fully across.
 using System;
 using System.Drawing;
 using System.Drawing.Text;
@@ -19,13 +21,20 @@ namespace MatrixLib
         private const int Zeilen = 11;
         private readonly Timer _timer = new Timer();
         private bool[,] _punkte = new bool[Zeilen, 0];
-        private string _text = "";
+        private string _text = "", _folgeText = "";
         private int _versatz;
 
         public MatrixControl()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
-            _timer.Tick += delegate { _versatz++; Invalidate(); };
+            _timer.Tick += delegate
+            {
+                if (_folgeText != _text)
+                    Zeichne(_folgeText);
+                else
+                    _versatz++;
+                Invalidate();
+            };
         }
 
         public ScrollDirection Direction { get; set; } = ScrollDirection.Forward;
@@ -36,12 +45,19 @@ namespace MatrixLib
 
         public Color OffColor { get; set; } = Color.FromArgb(0, 60, 0);
 
-        /// <summary>Renders the text into dots; the same text again keeps the scroll position.</summary>
+        /// <summary>
+        /// Renders the text into dots; the same text again keeps the scroll position. While the text
+        /// scrolls, the last one set takes over at the next step.
+        /// </summary>
         public void SetText(string text)
         {
-            text = text ?? "";
-            if (text == _text && _punkte.GetLength(1) > 0)
-                return;
+            _folgeText = text ?? "";
+            if (!_timer.Enabled && (_folgeText != _text || _punkte.GetLength(1) == 0))
+                Zeichne(_folgeText);
+        }
+
+        private void Zeichne(string text)
+        {
             _text = text;
             _versatz = 0;
             using (Font font = new Font(FontFamily.GenericSansSerif, Zeilen - 2, FontStyle.Bold, GraphicsUnit.Pixel))

@@ -24,8 +24,8 @@ using System.Threading;
 static class Program
 {
     const StringComparison OIC = StringComparison.OrdinalIgnoreCase;
-    // JobErrorNumber of a job that ends as .err; SysErrorNumber for low ink.
-    const int JobErrAborted = 1, JobErrFileMissing = 2, SysErrInkLow = 5, LowInk = 10;
+    // JobErrorNumber of a job that ends as .err (the programs' error table: 1 data not found, 12 aborted); SysErrorNumber for low ink.
+    const int JobErrAborted = 12, JobErrFileMissing = 1, SysErrInkLow = 5, LowInk = 10;
 
     static readonly Encoding Ansi = Encoding.GetEncoding(1252);
     static readonly string Version = typeof(Program).Assembly.GetName().Version.ToString();
