@@ -87,16 +87,20 @@ namespace Tests
         public void StopAndStartServiceFollowTheServiceAndTheLabelShowsIt()
         {
             string spool = Ui.NewFolder();
+            string program = Path.Combine(Path.GetDirectoryName(typeof(ServiceController).Assembly.Location), "PTBurnService.exe");
             ServiceController service = new ServiceController("PTBurnService");
             if (service.Status == ServiceControllerStatus.Running)
                 service.Stop();
-            Process.Start(new ProcessStartInfo(Path.Combine(Path.GetDirectoryName(typeof(ServiceController).Assembly.Location), "PTBurnService.exe"), spool) { UseShellExecute = false });
             Ui.Run(() =>
             {
                 using (Form1 form = new Form1(spool))
                 {
                     form.Show();
                     Label status = Ui.Field<Label>(form, "lbl_ServiceStatus");
+                    Assert.True(Ui.WaitFor(() => status.Text == "Stopped"));
+                    // Stop on a stopped service does nothing and says nothing.
+                    Assert.Empty(Ui.Answering(() => form.btn_service_stop.PerformClick()));
+                    Process.Start(new ProcessStartInfo(program, spool) { UseShellExecute = false });
                     Assert.True(Ui.WaitFor(() => status.Text == "Running"));
                     // Starting a running service fails as with the real service manager, and says so.
                     Assert.Single(Ui.Answering(() => form.btn_service_start.PerformClick()));
@@ -108,6 +112,18 @@ namespace Tests
                     // Started without arguments, the service serves the folder it served before.
                     Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(spool, "Status", "SystemStatus.txt"))));
                     form.btn_service_stop.PerformClick();
+                    Assert.True(Ui.WaitFor(() => status.Text == "Stopped"));
+                    // Without the service program the service is not installed: the label says so.
+                    File.Move(program, program + ".away");
+                    try
+                    {
+                        Ui.Call(form, "CheckServiceStatusTimer_Tick", form, System.EventArgs.Empty);
+                        Assert.Contains("not found", status.Text);
+                    }
+                    finally
+                    {
+                        File.Move(program + ".away", program);
+                    }
                 }
             });
         }

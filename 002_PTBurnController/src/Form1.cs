@@ -37,15 +37,25 @@ namespace PTBurnController
         {
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-            foreach (string filename in Directory.GetFiles(global::PTBurnController.Properties.Settings.Default.ptburnpath, "*.jrq", SearchOption.TopDirectoryOnly))
+            try
             {
-                // Stripping the last 4 characters removes ".jrq", so "job1.jrq" gets its abort
-                // message in "job1.ptm" beside it.
-                StreamWriter jobfile = new StreamWriter(filename.Substring(0, filename.Length - 4) + ".ptm");
-                jobfile.WriteLine("MESSAGE = ABORT");
-                jobfile.WriteLine("CLIENT = ROBOPHOTO");
-                jobfile.Close();
-                jobfile.Dispose();
+                foreach (string filename in Directory.GetFiles(global::PTBurnController.Properties.Settings.Default.ptburnpath, "*.jrq", SearchOption.TopDirectoryOnly))
+                {
+                    // Stripping the last 4 characters removes ".jrq", so "job1.jrq" gets its abort
+                    // message in "job1.ptm" beside it.
+                    StreamWriter jobfile = new StreamWriter(filename.Substring(0, filename.Length - 4) + ".ptm");
+                    jobfile.WriteLine("MESSAGE = ABORT");
+                    jobfile.WriteLine("CLIENT = ROBOPHOTO");
+                    jobfile.Close();
+                    jobfile.Dispose();
+                }
+            }
+            catch (DirectoryNotFoundException ex)
+            {
+                // The job folder does not exist.
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Attention", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
             }
             // This blocks the UI thread for 3 s. During that time the abort messages stay in place
             // before the sweep below deletes them.
@@ -111,7 +121,8 @@ namespace PTBurnController
             try
             {
                 // Stop is requested only from Running. Any other state is ignored without a
-                // message.
+                // message. The controller keeps the status it read last until it is refreshed.
+                PTBurnController.Refresh();
                 if (PTBurnController.Status == ServiceControllerStatus.Running)
                 {
                     PTBurnController.Stop();
@@ -154,8 +165,18 @@ namespace PTBurnController
         {
             // A new controller is created on every 600 ms tick, so the label shows the current
             // status rather than one cached on the PTBurnController field.
-            ServiceController serviceRunning = new ServiceController("PTBurnService");
-            lbl_ServiceStatus.Text = serviceRunning.Status.ToString();
+            using (ServiceController serviceRunning = new ServiceController("PTBurnService"))
+            {
+                try
+                {
+                    lbl_ServiceStatus.Text = serviceRunning.Status.ToString();
+                }
+                catch (InvalidOperationException ex)
+                {
+                    // The status cannot be read, e.g. the service is not installed on this machine.
+                    lbl_ServiceStatus.Text = ex.Message;
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)

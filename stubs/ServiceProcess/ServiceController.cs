@@ -1,7 +1,8 @@
 // Stand-in for the Windows service manager's ServiceController (System.ServiceProcess): Mono on
 // Linux does not implement ServiceName's setter, Status, Start or Stop. The one service it knows is
-// "PTBurnService", the burning-service stand-in program (stubs/PTBurnService) beside this library:
-// Running while that program runs, Stopped otherwise; Start() starts it, Stop() ends it.
+// "PTBurnService", the burning-service stand-in program (stubs/PTBurnService) beside this library,
+// installed while that program is there: Running while it runs, Stopped otherwise; Start() starts
+// it, Stop() ends it. As with the service manager, Status is read once and kept until Refresh().
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -42,13 +43,22 @@ namespace System.ServiceProcess
 
         private static string PidFile => Path.Combine(StateFolder, "service.pid");
 
+        private ServiceControllerStatus? status;
+
         public ServiceControllerStatus Status
         {
             get
             {
                 CheckKnown();
-                return RunningProcess() != null ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
+                if (status == null)
+                    status = RunningProcess() != null ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
+                return status.Value;
             }
+        }
+
+        public void Refresh()
+        {
+            status = null;
         }
 
         public void Start()
@@ -56,10 +66,7 @@ namespace System.ServiceProcess
             CheckKnown();
             if (RunningProcess() != null)
                 throw new InvalidOperationException("Cannot start service " + ServiceName + " on computer '" + MachineName + "'. An instance of the service is already running.");
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(ServiceController).Assembly.Location), BurnServiceName + ".exe");
-            if (!File.Exists(exe))
-                throw new InvalidOperationException("Cannot start service " + ServiceName + " on computer '" + MachineName + "'. The service program " + exe + " was not found.");
-            Process.Start(new ProcessStartInfo(exe) { UseShellExecute = false, CreateNoWindow = true });
+            Process.Start(new ProcessStartInfo(ServiceProgram) { UseShellExecute = false, CreateNoWindow = true });
             // The real service manager answers StartPending at once; the stand-in waits until the
             // program has announced itself, so that Status reads Running right after Start.
             for (int i = 0; i < 100 && RunningProcess() == null; i++)
@@ -77,9 +84,11 @@ namespace System.ServiceProcess
             File.Delete(PidFile);
         }
 
+        private static string ServiceProgram => Path.Combine(Path.GetDirectoryName(typeof(ServiceController).Assembly.Location), BurnServiceName + ".exe");
+
         private void CheckKnown()
         {
-            if (ServiceName != BurnServiceName)
+            if (ServiceName != BurnServiceName || !File.Exists(ServiceProgram))
                 throw new InvalidOperationException("Service " + ServiceName + " was not found on computer '" + MachineName + "'.");
         }
 
