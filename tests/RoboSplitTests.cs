@@ -313,6 +313,72 @@ namespace Tests
             });
         }
 
+        [Fact]
+        public void DelimitedRulesComeFromTheDataFileAndASavedJobAndACancelledOeffnenKeepsThem()
+        {
+            Service();
+            string file = Delimited();
+            string empty = DataFile("e.csv", "");
+            string setup = Path.Combine(Path.GetDirectoryName(file), "job.rsxml");
+            Ui.Run(() =>
+            {
+                Form1 form = Open();
+                Neu(form, import =>
+                {
+                    DataGridView rules = F<DataGridView>(import, "dataGridVariableColumns");
+                    Func<object[]> marks = () => rules.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToArray();
+                    F<TextBox>(import, "tb_filename").Text = empty;
+                    F<RadioButton>(import, "rb_variableLength").Checked = true;
+                    Assert.Equal(0, rules.Rows.Count);
+
+                    F<TextBox>(import, "tb_filename").Text = file;
+                    F<TextBox>(import, "tb_FieldDelimiter").Text = "|";
+                    F<TextBox>(import, "tb_Printfile").Text = Path.Combine(Path.GetDirectoryName(file), "label.std");
+                    F<RadioButton>(import, "rb_fixedLength").Checked = true;
+                    F<RadioButton>(import, "rb_variableLength").Checked = true;
+                    rules[1, 1].Value = true;
+                    F<ToolStripButton>(import, "öffnenToolStripButton").PerformClick();
+                    Assert.Equal(new object[] { false, true, false }, marks());
+
+                    // Loaded while fixed width is on and the data file is still named: only the saved rules.
+                    F<ToolStripButton>(import, "speichernToolStripButton").PerformClick();
+                    F<RadioButton>(import, "rb_fixedLength").Checked = true;
+                    F<ToolStripButton>(import, "öffnenToolStripButton").PerformClick();
+                    Assert.True(F<RadioButton>(import, "rb_variableLength").Checked);
+                    Assert.Equal(new object[] { false, true, false }, marks());
+                    F<Button>(import, "btn_cancel").PerformClick();
+                }, null, setup, setup);
+            });
+        }
+
+        [Fact]
+        public void ALabelInAFolderWithADotIsTakenAndImportTakesTheVolumeNameWithoutAPreview()
+        {
+            Service();
+            string file = Delimited();
+            string label = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(file), "my.labels")).FullName, "label.std");
+            File.WriteAllText(label, "");
+            Ui.Run(() =>
+            {
+                Form1 form = Open();
+                Assert.Empty(Neu(form, import =>
+                {
+                    F<Button>(import, "btn_PrintFile").PerformClick();
+                    Assert.Equal(label, F<TextBox>(import, "tb_Printfile").Text);
+                    F<TextBox>(import, "tb_filename").Text = file;
+                    F<TextBox>(import, "tb_FieldDelimiter").Text = "|";
+                    F<NumericUpDown>(import, "numFromLine").Value = 2;
+                    F<RadioButton>(import, "rb_variableLength").Checked = true;
+                    F<DataGridView>(import, "dataGridVariableColumns")[1, 1].Value = true;
+                    F<CheckBox>(import, "chk_CustomVolumeNameVariable").Checked = true;
+                    F<ComboBox>(import, "cb_CustomVolumeNameVariable").SelectedIndex = 2;
+                    F<Button>(import, "btn_import").PerformClick();
+                }, label));
+                Assert.Equal(sprache.GridField + "4[VOLUMENAME]", Headers(form)[3]);
+                Assert.Equal(label, F<JobSetting>(form, "Job").Printfile);
+            });
+        }
+
         // ---- Go, Stop, status --------------------------------------------------------------------
 
         [Fact]
@@ -386,6 +452,21 @@ namespace Tests
                 Assert.NotEmpty(boxes);
                 Assert.All(boxes, text => Assert.Equal(PTErrors.Error22, text));
                 Assert.Equal(new[] { "MESSAGE = ALIGN_PRINTER", "ROBOTNAME = Robot1", "ClientID = Administrator " }, message);
+            });
+        }
+
+        [Fact]
+        public void AnEmptySystemErrorNumberIsNoErrorOnTheTickAsAtTheStart()
+        {
+            Service();
+            string spool = Ui.NewFolder();
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(spool, "Status")).FullName, "SystemStatus.txt"), "[System]\r\nSysErrorNumber = \r\n");
+            Ui.Run(() =>
+            {
+                Form1 form = Open();
+                S.PTBurnPath = spool;
+                Assert.Empty(Ui.Answering(() => Ui.Call(form, "SystemStatusTimer_Tick", null, EventArgs.Empty)));
+                Assert.True(form.SystemStatusTimer.Enabled);
             });
         }
 

@@ -83,7 +83,7 @@ namespace Tests
         /// Runs <paramref name="action"/> while every form that opens is handed to
         /// <paramref name="answer"/>, which closes it or leaves it (returns false). Message boxes
         /// are closed with <paramref name="button"/>; their texts are returned in order. File
-        /// dialogs get the next name of <paramref name="files"/>.
+        /// dialogs get the next name of <paramref name="files"/> (null: Cancel).
         /// </summary>
         public static List<string> Answering(Action action, DialogResult button = DialogResult.OK, Func<Form, bool> answer = null, params string[] files)
         {
@@ -106,8 +106,9 @@ namespace Tests
                     else if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
                     {
                         done.Add(form);
-                        form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = names.Dequeue();
-                        form.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                        string name = names.Dequeue();
+                        form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = name ?? "";
+                        form.Controls.OfType<Button>().First(b => name == null ? b.Text == "Cancel" : b.Text == "Open" || b.Text == "Save").PerformClick();
                     }
                     else if (answer != null && answer(form))
                         done.Add(form);

@@ -282,9 +282,9 @@ namespace RoboSplitV2 {
                 openSetup.Filter = "RoboSplit XML file *.rsxml (*.rsxml)| *.rsxml";
                 if (openSetup.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(JobSetting));
-                    StreamReader reader = new StreamReader(openSetup.FileName);
-                    JobSetting newSetup = (JobSetting)x.Deserialize(reader);
-                    reader.Close();
+                    JobSetting newSetup;
+                    using (StreamReader reader = new StreamReader(openSetup.FileName))
+                        newSetup = (JobSetting)x.Deserialize(reader);
                     // Job is replaced only after Deserialize succeeds, so a bad file leaves the
                     // current setup in place.
                     this.Job = newSetup;
@@ -358,7 +358,7 @@ namespace RoboSplitV2 {
                 ts_R1_error.Text = "Robot1: " + RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + cfg.getValue(RoboterName, "SysErrorNumber", false));
                 // The timer is switched off while a modal box is open so the 5-second ticks do not
                 // pile up further dialogs. It is switched back on after the switch.
-                if (currentErrrorNumber != "0") {
+                if (currentErrrorNumber != "" && currentErrrorNumber != "0") {
                     //stop sysStatusTimer
                     System.Threading.Thread playerThread = new System.Threading.Thread(new System.Threading.ThreadStart(MyPlayerThreadFunction));
                     playerThread.Start();
@@ -621,6 +621,7 @@ namespace RoboSplitV2 {
             }
             else {
                 MessageBox.Show(RoboSplitV2.Resources.sprache.msgbox_nodataselected, RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             btn_go.Enabled = false;
             StopToolStripButton.Enabled = true;

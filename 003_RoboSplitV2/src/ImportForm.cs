@@ -244,9 +244,11 @@ namespace RoboSplitV2
                     {
                         File32.ReadLine();
                     }
-                    // Requires the file to hold at least numFromLine lines; past the end ReadLine
-                    // returns null.
+                    // Past the end ReadLine returns null: a file shorter than numFromLine lines gives
+                    // no rows.
                     line = File32.ReadLine();
+                    if (line == null)
+                        return;
                     // The split pattern is text delimiter + field delimiter + text delimiter, so
                     // the outer text delimiters must come off first. With " and ; the line
                     // "a";"b";"c" becomes a";"b";"c, and splitting on ";" gives a, b and c, so
@@ -305,13 +307,12 @@ namespace RoboSplitV2
                 catch (Exception)
                 {
                 }
-            }
-            // Bei variabler Breite die Regeln neu anlegen
-            if (rb_variableLength.Checked)
-            {
-                // This also runs when the dialog was cancelled, rebuilding from the file already
-                // in the box.
-                TestVariableRegelnAutomatischAnlegen();
+                // Bei variabler Breite die Regeln neu anlegen
+                if (rb_variableLength.Checked)
+                {
+                    // Only a chosen file rebuilds the rules; a cancelled dialog keeps them.
+                    TestVariableRegelnAutomatischAnlegen();
+                }
             }
         }
 
@@ -391,9 +392,8 @@ namespace RoboSplitV2
                     var FileName = save.FileName;
                     var xs = new XmlSerializer(typeof (JobSetting));
                     // FileMode.Create overwrites an existing file of the same name.
-                    var file = new FileStream(FileName, FileMode.Create);
-                    xs.Serialize(file, job);
-                    file.Close();
+                    using (var file = new FileStream(FileName, FileMode.Create))
+                        xs.Serialize(file, job);
                 }
             }
             catch
@@ -405,22 +405,22 @@ namespace RoboSplitV2
 
         private void öffnenToolStripButton_Click(object sender, EventArgs e)
         {
-            // The grids are cleared before the dialog opens, so cancelling it still leaves them
-            // empty.
-            dataGridVariableColumns.Rows.Clear();
-            dataGridViewFixed.Rows.Clear();
-            dataGridTestView.DataSource = null;
-            dataGridTestView.Refresh();
             try
             {
                 var open = new OpenFileDialog();
                 open.Filter = "RoboSplit XML file *.rsxml (*.rsxml)| *.rsxml";
                 if (open.ShowDialog() == DialogResult.OK)
                 {
+                    // The grids are cleared only once a file was chosen, so cancelling the dialog
+                    // keeps them.
+                    dataGridVariableColumns.Rows.Clear();
+                    dataGridViewFixed.Rows.Clear();
+                    dataGridTestView.DataSource = null;
+                    dataGridTestView.Refresh();
                     var xs = new XmlSerializer(typeof (JobSetting));
-                    var file = new StreamReader(open.FileName);
-                    var job = (JobSetting) (xs.Deserialize(file));
-                    file.Close();
+                    JobSetting job;
+                    using (var file = new StreamReader(open.FileName))
+                        job = (JobSetting) (xs.Deserialize(file));
                     if (job.FixedLength)
                     {
                         // Festbreite. Regeln einlesen
@@ -461,8 +461,9 @@ namespace RoboSplitV2
                         rb_fixedLength.Checked = false;
 
                         // Setting the variable radio button above can rebuild this grid from the
-                        // data file still named in the text box, and that rebuild clears it first.
-                        // The saved rows are therefore added afterwards.
+                        // data file still named in the text box. It is cleared again, so only the
+                        // saved rows are added.
+                        dataGridVariableColumns.Rows.Clear();
                         for (var i = 0; i < job.Regeln.Count; i++)
                         {
                             dataGridVariableColumns.Rows.Add(i + 1, job.Regeln[i].IsDataLine, sprache.GridField + (i+2));
@@ -558,9 +559,9 @@ namespace RoboSplitV2
             }
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // Splitting the whole path on dots rejects any name with more than one dot, folder
-                // names included. C:\a.b\x.std gives 3 parts.
-                var parts = dialog.FileName.Split('.');
+                // Only the file name is split on dots, so a name with more than one dot is
+                // rejected while folder names may hold dots. C:\a.b\x.std gives 2 parts.
+                var parts = Path.GetFileName(dialog.FileName).Split('.');
                 if (parts.Length > 2)
                 {
                     MessageBox.Show(sprache.import_PrintfileUnvalid, sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -579,8 +580,8 @@ namespace RoboSplitV2
         }
 
         /// <summary>
-        /// Custom volume name settings are not read here. Job keeps what the last preview or the
-        /// caller set.
+        /// The custom volume name settings are read from the active mode's checkbox and line, as
+        /// the previews do.
         /// </summary>
         private void btn_import_Click(object sender, EventArgs e)
         {
@@ -604,6 +605,8 @@ namespace RoboSplitV2
             if (rb_fixedLength.Checked)
             {
                 // Festbreite
+                Job.UseCustomVolumeName = chk_CustomVolumeNameFixed.Checked;
+                Job.CustomVolumeNameLine = cb_CustomVolumeNameFixed.SelectedIndex + 1;
                 for (int i = 0; i < dataGridViewFixed.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
@@ -624,6 +627,8 @@ namespace RoboSplitV2
                 // Variable
                 Job.FieldDelimiter = tb_FieldDelimiter.Text;
                 Job.TextDelimiter = tb_TextDelimiter.Text;
+                Job.UseCustomVolumeName = chk_CustomVolumeNameVariable.Checked;
+                Job.CustomVolumeNameLine = cb_CustomVolumeNameVariable.SelectedIndex + 1;
                 for (var i = 0; i < dataGridVariableColumns.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
