@@ -163,10 +163,14 @@ namespace Tests
         {
             string spool = Ui.NewFolder(), daten = DatenOrdner(3);
             string quelle = art == "JobFrm" ? daten : Path.Combine(daten, "a1.txt");
+            // The ISO image is chosen anew before the second start.
+            string zweite = art == "JobFrm" ? daten : Path.Combine(daten, "a2.txt");
             bool ohneJobNachAbbruch = false;
+            string z = null;
             Ui.Run(() =>
             {
                 Form dialog = art == "JobFrm" ? new JobFrm("Robo1", 1, spool) : (Form)new ImageFrm("Robo1", 1, spool);
+                z = F<string>(dialog, "ZeitDatei");
                 Bedienen(dialog, () =>
                 {
                     F<RadioButton>(dialog, "rb_print_no").Checked = true;
@@ -177,11 +181,14 @@ namespace Tests
                     fortschritt.Controls.OfType<Button>().Single().PerformClick();
                     Ui.WaitFor(() => fortschritt.IsDisposed || !fortschritt.Visible);
                     ohneJobNachAbbruch = Jobs(spool).Length == 0 && dialog.Visible;
+                    F<TextBox>(dialog, "tb_pfad").Text = zweite;
                     start.PerformClick();
                 });
             });
             Assert.True(ohneJobNachAbbruch);
             Assert.Single(Jobs(spool));
+            if (art == "ImageFrm")
+                Assert.Contains("ImageFile = " + spool + "\\" + z + "\\a2.txt", Zeilen(spool, Jobs(spool).Single()));
         }
 
         [Fact]
@@ -194,6 +201,7 @@ namespace Tests
             File.WriteAllText(klein, "iso");
             string z = null, nachZuGross = null;
             List<string> meldungen = null;
+            bool ohneJobNachWechsel = false;
             Ui.Run(() =>
             {
                 ImageFrm dialog = new ImageFrm("Robo1", 2, spool);
@@ -201,21 +209,84 @@ namespace Tests
                 meldungen = Bedienen(dialog, () =>
                 {
                     F<RadioButton>(dialog, "rb_print_no").Checked = true;
-                    Button dateien = F<Button>(dialog, "btn_files");
+                    Button dateien = F<Button>(dialog, "btn_files"), start = F<Button>(dialog, "btn_start");
+                    ComboBox medium = F<ComboBox>(dialog, "comboBox1");
                     dateien.PerformClick();
                     nachZuGross = F<TextBox>(dialog, "tb_pfad").Text;
+                    // Fits a DVD, but the medium goes back to CD before the start.
+                    medium.SelectedItem = "DVD";
                     dateien.PerformClick();
-                    F<Button>(dialog, "btn_start").PerformClick();
-                }, gross, klein);
+                    medium.SelectedItem = "CD";
+                    start.PerformClick();
+                    ohneJobNachWechsel = !Ui.WaitFor(() => Jobs(spool).Length > 0 || !dialog.Visible, 2000);
+                    dateien.PerformClick();
+                    start.PerformClick();
+                }, gross, gross, klein);
             });
-            Assert.Equal(new[] { "File size too big." }, meldungen);
+            Assert.Equal(new[] { "File size too big.", "File size too big." }, meldungen);
             Assert.Equal("", nachZuGross);
+            Assert.True(ohneJobNachWechsel);
             Assert.Equal(new[]
             {
                 "JobID = " + z + "_1", "RobotName = Robo1", "ImageFile = " + spool + "\\" + z + "\\klein.iso", "ClientID = " + Rechner,
                 "DeleteFiles = YES", "CloseDisc = YES", "BurnSpeed = 100", "Copies = 1",
             }, Zeilen(spool, z + "_1.jrq"));
             Assert.Equal("iso", File.ReadAllText(Path.Combine(spool, z, "klein.iso")));
+        }
+
+        [Fact]
+        public void IsoJobPreviewsWhoseLabelFileIsMissingReleaseTheMessageFile()
+        {
+            // The chosen label file goes away before its preview; the working directory has no
+            // formular.std for the form preview.
+            string spool = Ui.NewFolder(), etikett = Path.Combine(Ui.NewFolder(), "etikett.std"), arbeit = Environment.CurrentDirectory;
+            File.WriteAllText(etikett, "std");
+            Environment.CurrentDirectory = Ui.NewFolder();
+            string z = null;
+            Exception fehler = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    ImageFrm dialog = new ImageFrm("Robo1", 1, spool);
+                    z = F<string>(dialog, "ZeitDatei");
+                    Ui.Answering(() => dialog.ShowDialog(), DialogResult.OK, form =>
+                    {
+                        if (form is Preview)
+                            form.BeginInvoke(new Action(form.Close));
+                        else if (form == dialog)
+                            dialog.BeginInvoke(new Action(() =>
+                            {
+                                // Each preview writes the same message file anew.
+                                try
+                                {
+                                    F<RadioButton>(dialog, "rb_print_self").Checked = true;
+                                    F<Button>(dialog, "btn_print").PerformClick();
+                                    File.Delete(etikett);
+                                    F<Button>(dialog, "btn_previewself").PerformClick();
+                                    F<Button>(dialog, "btn_previewself").PerformClick();
+                                    F<RadioButton>(dialog, "rb_print_form").Checked = true;
+                                    F<Button>(dialog, "button1").PerformClick();
+                                }
+                                catch (Exception ex)
+                                {
+                                    fehler = ex;
+                                }
+                                dialog.Close();
+                            }));
+                        else
+                            return false;
+                        return true;
+                    }, etikett);
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = arbeit;
+            }
+            Assert.Null(fehler);
+            // Nobody holds the message file any more.
+            using (new FileStream(Path.Combine(spool, z + ".PTM"), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         }
 
         [Fact]

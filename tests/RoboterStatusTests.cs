@@ -95,6 +95,80 @@ GoodDiscs = 1
         }
 
         [Fact]
+        public void APollOverAShareWithKioskModeOnReachesTheWholeView()
+        {
+            // A spool path with a leading backslash (a share) keeps the working copy of the robot
+            // file under the roaming application data, here a new folder. Controls are touched
+            // from the poll's worker thread only through Invoke.
+            string spool = Spool(), appData = Ui.NewFolder();
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Exception fehler = null;
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    RoboterStatus.RoboterStatus view = View(spool.Replace('/', '\\'));
+                    // A poll that throws skips the rest of its updates.
+                    Ui.Field<System.ComponentModel.BackgroundWorker>(view, "IniBackGroundWorker").RunWorkerCompleted += (sender, e) => fehler = fehler ?? e.Error;
+                    DataGridView events = Ui.Field<DataGridView>(view, "dataGridView1");
+                    Assert.True(Ui.WaitFor(() => events.Rows.Cast<DataGridViewRow>().Any(r => "J1".Equals(r.Cells[0].Value))));
+                    Assert.Equal("Kiosk Mode: On", Ui.Field<Label>(view, "label_kiosk").Text);
+                    Assert.True(view.RoboterShowInfoHatWerte);
+                });
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            }
+            Assert.Null(fehler);
+            Assert.True(File.Exists(Path.Combine(appData, "Status", Environment.MachineName, "Robo1.txt")));
+        }
+
+        [Fact]
+        public void ATruncatedSettingsFileLeavesTheViewAndTheKonfigDialogWithTheirDefaults()
+        {
+            // What a save that failed midway leaves behind.
+            string spool = Spool(), xml = Path.Combine(spool, "Status", "Robo1.xml");
+            File.WriteAllText(xml, "<?xml version=\"1.0\"?>\r\n<RoboterConfig>\r\n  <RoboterName>Robo1</RoboterName>\r\n  <Robo");
+            bool kiosk = true;
+            string right = null;
+            Exception fehler = null;
+            // What the view's Load would throw goes to the thread's exception handler.
+            System.Threading.ThreadExceptionEventHandler melden = (sender, e) => fehler = fehler ?? e.Exception;
+            Application.ThreadException += melden;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    RoboterStatus.RoboterStatus view = View(spool);
+                    Ui.Answering(() => Ui.Field<ToolStripMenuItem>(view, "konfigToolStripMenuItem").PerformClick(), answer: form =>
+                    {
+                        if (!(form is RobotConfigFrm))
+                            return false;
+                        kiosk = Ui.Field<CheckBox>(form, "chk_kioskmode").Checked;
+                        right = Ui.Field<ComboBox>(form, "cb_binRight").Text;
+                        Ui.Field<Button>(form, "btn_safe").PerformClick();
+                        return true;
+                    });
+                });
+            }
+            finally
+            {
+                Application.ThreadException -= melden;
+            }
+            Assert.Null(fehler);
+            Assert.False(kiosk);
+            Assert.Equal("CD", right);
+            // Saving writes the file whole again.
+            Assert.Contains("<cb_binRight>CD</cb_binRight>", File.ReadAllText(xml));
+            Assert.EndsWith("</RoboterConfig>", File.ReadAllText(xml));
+        }
+
+        [Fact]
         public void BinPicturesFollowTheRobotsBinSize()
         {
             Ui.Run(() =>

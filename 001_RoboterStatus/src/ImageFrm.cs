@@ -277,9 +277,16 @@ namespace RoboterStatus
 		/// </summary>
 		private void btn_start_Click(object sender, System.EventArgs e)
 		{
-			// A path of 8 characters or fewer counts as no image selected.
-			if (tb_pfad.Text.Length > 8)
+			// Only an existing file counts as a selected image.
+			if (File.Exists(tb_pfad.Text))
 			{
+				// The media type may have changed since the image was picked, so its size is
+				// checked against the current maximum once more.
+				if (new FileInfo(tb_pfad.Text).Length / 1024 / 1024 > pg_datenmenge.Maximum)
+				{
+					IxnotorDialog.Show(RStatusSprache.Image_FileTooBig);
+					return;
+				}
 				// Prüfe, ob etwas eingegeben wurde beim Formular und aktiviert ist.
 				if (textBox1.Text == "" && textBox2.Text == "" && textBox3.Text == "" && textBox4.Text == "" && rb_print_form.Checked == true)
 				{
@@ -293,8 +300,9 @@ namespace RoboterStatus
 				{
 					Abbruch = false;
 					Directory.CreateDirectory(_PTBurnPfad + "\\" + ZeitDatei);
-					// Each start click appends to the list, and the job files always reference
-					// element 0.
+					// The list holds only the image of this start click, the one the job files
+					// reference as element 0.
+					_ISOFile.Clear();
 					_ISOFile.Add(tb_pfad.Text);
 					CopyFiles.CopyFiles myCopy = new CopyFiles.CopyFiles(_ISOFile, _PTBurnPfad + "\\" + ZeitDatei);
 					DIA_CopyFiles myDIA = new DIA_CopyFiles();
@@ -305,9 +313,9 @@ namespace RoboterStatus
 					myCopy.CopyAsync(myDIA);
 
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
-
+					IxnotorDialog.Show(ex.Message, RStatusSprache.MsgBox_DirError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			else
@@ -334,14 +342,13 @@ namespace RoboterStatus
 						// Standard printform from where the client started!
 						if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "formular.std")))
 						{
-							// File.Copy does not overwrite here, so a leftover "<job>.std" makes
-							// it throw. The exception is swallowed.
-							File.Copy(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"formular.std"), _PTBurnPfad + "\\" + ZeitDatei + ".std");
+							// A leftover "<job>.std" is overwritten.
+							File.Copy(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"formular.std"), _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
 						}
 						// Cast-Application-Formula
 						else if (File.Exists(Environment.CurrentDirectory + @"\formular.std"))
 						{
-							File.Copy(Environment.CurrentDirectory + @"\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std");
+							File.Copy(Environment.CurrentDirectory + @"\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
 						}
 					}
 				}
@@ -511,10 +518,16 @@ namespace RoboterStatus
 				jrq.WriteLine("MergeField = " + textBox2.Text);
 				jrq.WriteLine("MergeField = " + textBox3.Text);
 				jrq.WriteLine("MergeField = " + textBox4.Text);
-				jrq.Close();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				// No preview can come of a label that was not copied.
+				IxnotorDialog.Show(ex.Message, RStatusSprache.MsgBox_DirError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			finally
+			{
+				jrq.Close();
 			}
 			string myBildpfad = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
 			Preview prev = new Preview(myBildpfad);
@@ -523,8 +536,7 @@ namespace RoboterStatus
 			// Bild wieder löschen, wenn in Vorschau geschlossen
 			try
 			{
-				// The preview jpg and std are removed after the dialog closes, so a later job can
-				// copy "<job>.std" without an overwrite conflict.
+				// The preview jpg and std are removed after the dialog closes.
 				if (File.Exists(myBildpfad))
 				{
 					File.Delete(myBildpfad);
@@ -558,10 +570,16 @@ namespace RoboterStatus
 				jrq.WriteLine("MergeField = " + textBox2.Text);
 				jrq.WriteLine("MergeField = " + textBox3.Text);
 				jrq.WriteLine("MergeField = " + textBox4.Text);
-				jrq.Close();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				// No preview can come of a label that was not copied.
+				IxnotorDialog.Show(ex.Message, RStatusSprache.MsgBox_DirError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			finally
+			{
+				jrq.Close();
 			}
 			string myBildpfad = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
 			Preview prev = new Preview(myBildpfad);

@@ -106,8 +106,8 @@ namespace RoboterStatus
             try
             {
                 // One settings file per robot under Status, named after RoboterName. An existing
-                // file is overwritten.
-                XmlTextWriter f = new XmlTextWriter(PTBurnPfad + "\\Status\\" + RoboterName + ".xml", null)
+                // file is overwritten. The writer is closed also when a write throws.
+                using XmlTextWriter f = new XmlTextWriter(PTBurnPfad + "\\Status\\" + RoboterName + ".xml", null)
                 {
                     Formatting = Formatting.Indented
                 };
@@ -242,7 +242,16 @@ namespace RoboterStatus
                 else
                 {
                     XmlDocument xmlDocument = new XmlDocument();
-                    xmlDocument.Load(PTBurnPfad + "\\Status\\" + RoboterName + ".xml");
+                    // A truncated or malformed file, e.g. left by a failed save, leaves the
+                    // defaults in place.
+                    try
+                    {
+                        xmlDocument.Load(PTBurnPfad + "\\Status\\" + RoboterName + ".xml");
+                    }
+                    catch (XmlException)
+                    {
+                        return;
+                    }
                     // Kiosk mode turns on only for text that bool.TryParse accepts as true. A
                     // missing or malformed element means off.
                     if (bool.TryParse(XmlText(xmlDocument, "/RoboterConfig/KioskModus", "False"), out var result) && result)

@@ -228,7 +228,15 @@ namespace RoboterStatus
 			{
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
-				xmlDocument.Load(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml");
+				// A truncated or malformed file, e.g. left by a failed save, changes nothing.
+				try
+				{
+					xmlDocument.Load(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml");
+				}
+				catch (XmlException)
+				{
+					return;
+				}
 				XmlNode xmlNode = xmlDocument.SelectSingleNode("/RoboterConfig/cb_binRight");
 				MedienTypRechts = xmlNode.InnerText;
 				xmlNode = xmlDocument.SelectSingleNode("/RoboterConfig/cb_binLeft");
@@ -795,10 +803,14 @@ namespace RoboterStatus
 					num = 0;
 				}
 				// On 50-disc bins the left count is halved and rounded up to the 0–25 image scale,
-				// for example 30 -> 16. 0 and 50 are not rescaled.
+				// for example 30 -> 16. 0 is not rescaled, and a full bin of 50 becomes 25.
 				if (RoboTypeMaxDiscInBin == 50 && num != 0 && num != 50)
 				{
 					num = num / 2 + 1;
+				}
+				if (RoboTypeMaxDiscInBin == 50 && num == 50)
+				{
+					num = 25;
 				}
 				// On 20-disc bins, counts 1–19 are shifted up by 2 (5 -> 7) and a full bin of 20
 				// maps to 25 so it shows the full image.
@@ -1394,6 +1406,7 @@ namespace RoboterStatus
 			else
 			{
 				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName);
 			}
 			try
 			{
@@ -1443,7 +1456,12 @@ namespace RoboterStatus
 				if (cfgFile.getValue("System", "KioskModeEnabled", false) == "1")
 				{
 					KioskModus = true;
-					label_kiosk.Text = RStatusSprache.KioskModeOn;
+					MethodInvoker methodInvoker = delegate ()
+					{
+						label_kiosk.Text = RStatusSprache.KioskModeOn;
+					};
+
+					Invoke(methodInvoker);
 				}
 				else
 				{
@@ -1498,7 +1516,6 @@ namespace RoboterStatus
 					RoboterZusatzInfo = ((cfgFile.getValue("System", "BadDiscsLife", false).Length > 0) ? ("BadDiscsLife = " + cfgFile.getValue("System", "BadDiscsLife", false) + Environment.NewLine) : "");
 					RoboterZusatzInfo = (cfgFile.getValue("System", "SerialNum", false).Length > 1 ? ("Serial Number = " + cfgFile.getValue("System", "SerialNum", false) + Environment.NewLine) : "");
 					RoboterZusatzInfo = ((cfgFile.getValue("System", "DateManf", false).Length > 1) ? ("Date Manufacturer = " + cfgFile.getValue("System", "DateManf", false) + Environment.NewLine) : "");
-					RoboterZusatzInfo = ((cfgFile.getValue("System", "SystemDrives", false).Length > 1) ? ("SystemDrives = " + cfgFile.getValue("System", "SystemDrives", false) + Environment.NewLine) : "");
 				}
 				try
 				{

@@ -244,7 +244,15 @@ namespace RoboterStatus
 			{
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
-				xmlDocument.Load(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml");
+				// A truncated or malformed file, e.g. left by a failed save, changes nothing.
+				try
+				{
+					xmlDocument.Load(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml");
+				}
+				catch (XmlException)
+				{
+					return;
+				}
 				MedienTypRechts = XmlText(xmlDocument, "/RoboterConfig/cb_binRight", MedienTypRechts);
 				MedienTypLinks = XmlText(xmlDocument, "/RoboterConfig/cb_binLeft", MedienTypLinks);
 				KioskModus = bool.TryParse(XmlText(xmlDocument, "/RoboterConfig/KioskModus", "False"), out var result) && result;
@@ -1391,6 +1399,7 @@ namespace RoboterStatus
 			else
 			{
 				text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName);
 			}
 			try
 			{
@@ -1433,7 +1442,11 @@ namespace RoboterStatus
 				if (cfgFile.getValue("System", "KioskModeEnabled", false) == "1")
 				{
 					KioskModus = true;
-					label_kiosk.Text = RStatusSprache.KioskModeOn;
+					MethodInvoker method = delegate
+					{
+						label_kiosk.Text = RStatusSprache.KioskModeOn;
+					};
+					Invoke(method);
 				}
 				else
 				{

@@ -228,10 +228,16 @@ namespace RoboterStatus
         }
         private void btn_start_Click(object sender, EventArgs e)
         {
-            // The only check that a folder was chosen is a length above 8. A path such as
-            // "C:\Daten", at exactly 8 characters, is rejected.
-            if (tb_pfad.Text.Length > 8)
+            // Only an existing folder counts as chosen, typed or picked.
+            if (Directory.Exists(tb_pfad.Text))
             {
+                // The media type may have changed since the folder was picked, and a typed path
+                // was never measured, so its size is checked against the current maximum here.
+                if (GetDirectorySize(tb_pfad.Text, true) / 1024L / 1024L > pg_datenmenge.Maximum)
+                {
+                    IxnotorDialog.Show("Du hast zu viele Dateien ausgewählt! Wir können das nicht brennen");
+                    return;
+                }
                 // With form printing and all four lines empty, the mode is switched to no printing
                 // here. JobAnlegen reads the radio buttons later, so the job then gets no
                 // PrintLabel.
@@ -245,8 +251,8 @@ namespace RoboterStatus
                 {
                     Abbruch = false;
                     _MedienTyp = comboBox1.SelectedItem.ToString();
-                    // The target folder is created before the copy starts. Any failure while
-                    // setting up is swallowed and the dialog stays open.
+                    // The target folder is created before the copy starts. A failure while setting
+                    // up is shown and the dialog stays open.
                     Directory.CreateDirectory(_PTBurnPfad + "\\" + ZeitDatei);
                     CopyFiles.CopyFiles kopierer = new CopyFiles.CopyFiles(tb_pfad.Text, _PTBurnPfad + "\\" + ZeitDatei);
                     DIA_CopyFiles diaCopyFiles = new DIA_CopyFiles();
@@ -257,6 +263,7 @@ namespace RoboterStatus
                 }
                 catch (Exception ex)
                 {
+                    IxnotorDialog.Show("Fehler: " + ex.Message);
                 }
             }
             else
@@ -264,9 +271,8 @@ namespace RoboterStatus
         }
         /// <summary>
         /// Runs when the async copy finishes. It does nothing if the cancel event has set Abbruch.
-        /// The form template is taken from ApplicationData first, then from the working directory.
-        /// File.Copy does not overwrite, so an existing job .std makes it throw, and that error is
-        /// swallowed.
+        /// The form template is taken from ApplicationData first, then from the working directory,
+        /// and overwrites a leftover job .std.
         /// </summary>
         private void Kopierer_EV_copyComplete()
         {
@@ -277,9 +283,9 @@ namespace RoboterStatus
                     if (rb_print_form.Checked)
                     {
                         if (System.IO.File.Exists(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "formular.std")))
-                            System.IO.File.Copy(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "formular.std"), _PTBurnPfad + "\\" + ZeitDatei + ".std");
+                            System.IO.File.Copy(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "formular.std"), _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
                         else if (System.IO.File.Exists(Environment.CurrentDirectory + "\\formular.std"))
-                            System.IO.File.Copy(Environment.CurrentDirectory + "\\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std");
+                            System.IO.File.Copy(Environment.CurrentDirectory + "\\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
                     }
                 }
                 catch (Exception ex)
@@ -325,7 +331,7 @@ namespace RoboterStatus
                         jrqDatei.WriteLine("RobotName = " + _RoboterName);
                     jrqDatei.WriteLine("Data = " + _ServerPTBurn + "\\" + ZeitDatei);
                     jrqDatei.WriteLine("ClientID = " + SystemInformation.ComputerName.ToString());
-                    jrqDatei.WriteLine("VolumeName = ixnotor_de");
+                    jrqDatei.WriteLine("VolumeName = " + (textBoxVolume.Text.Length > 0 ? textBoxVolume.Text : "ixnotor_de"));
                     jrqDatei.WriteLine("BurnSpeed = " + GetBurnSpeed(_MedienTyp));
                     if (!check_Loadbalance.Checked)
                         jrqDatei.WriteLine("DeleteFiles = YES");
@@ -390,8 +396,8 @@ namespace RoboterStatus
         private void button1_Click(object sender, EventArgs e)
         {
             // Asks for a preview by writing a GENERATE_PREVIEW message, then shows the resulting
-            // JPG. Afterwards the JPG and the job .std are deleted, so the later non-overwriting
-            // copy of the template in the copy-complete handler does not fail.
+            // JPG. Afterwards the JPG and the job .std are deleted. Without the label copy there is
+            // nothing to preview.
             StreamWriter streamWriter = new StreamWriter(_PTBurnPfad + "\\" + ZeitDatei + ".PTM");
             try
             {
@@ -404,11 +410,15 @@ namespace RoboterStatus
                 streamWriter.WriteLine("MergeField = " + textBox2.Text);
                 streamWriter.WriteLine("MergeField = " + textBox3.Text);
                 streamWriter.WriteLine("MergeField = " + textBox4.Text);
-                streamWriter.Close();
             }
             catch (Exception ex)
             {
                 IxnotorDialog.Show("Fehler: " + ex.Message);
+                return;
+            }
+            finally
+            {
+                streamWriter.Close();
             }
             string FilePath = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
             int num = (int)new Preview(FilePath).ShowDialog();
@@ -437,10 +447,15 @@ namespace RoboterStatus
                 streamWriter.WriteLine("MergeField = " + textBox2.Text);
                 streamWriter.WriteLine("MergeField = " + textBox3.Text);
                 streamWriter.WriteLine("MergeField = " + textBox4.Text);
-                streamWriter.Close();
             }
             catch (Exception ex)
             {
+                IxnotorDialog.Show("Fehler: " + ex.Message);
+                return;
+            }
+            finally
+            {
+                streamWriter.Close();
             }
             string FilePath = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
             int num = (int)new Preview(FilePath).ShowDialog();
