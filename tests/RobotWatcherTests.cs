@@ -128,6 +128,8 @@ namespace Tests
                 Assert.Equal("Loading disc", Ui.Field<Label>(view, "lb_action_drive0").Text);
                 Assert.Contains("Status: Recording disc 1", Ui.Field<DataGridView>(view, "dataGridView1").Rows[0].Cells[1].Value.ToString());
                 Assert.False(banner.Visible);
+                // the robot's status file is read through a copy in the work folder
+                Assert.True(File.Exists(Path.Combine(spool, "Tmp", "Robot_A.txt")));
 
                 WriteStatus(spool, robots, "5", "Ink low", "0", "", "2");
                 Assert.True(Ui.WaitFor(() => banner.Visible && Label(form, "toolStripStatusErrorLabel") == "Ink low" && Label(form, "IniTicker") == "2"));
@@ -144,6 +146,45 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => Label(form, "IniTicker") == "4" && !banner.Visible));
             }));
             Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void AnErrorInEveryTickStopsTheTicksWhileItsBoxIsOpenAndTheyGoOnAfterIt()
+        {
+            string[] robots = { "Robot_A" };
+            string spool = Spool(robots);
+            string status = Path.Combine(spool, "Status", "SystemStatus.txt");
+            File.WriteAllText(status, File.ReadAllText(status).Replace("RobotType=2", "RobotType="));
+            Settle(spool, 50);
+            int seen = 0, ticking = 0;
+            List<string> boxes = null;
+            Ui.Run(() => boxes = Ui.Answering(() =>
+            {
+                Watcher form = new Watcher();
+                Timer ticks = Ui.Field<Timer>(form, "IniCopyTimer");
+                using (Timer look = new Timer { Interval = 10 })
+                {
+                    // a timer that ticks on while the box is open stacks a box on it every interval
+                    look.Tick += (sender, e) =>
+                    {
+                        if (!Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm"))
+                            return;
+                        seen++;
+                        if (ticks.Enabled && ticking++ == 0)
+                            WriteStatus(spool, robots, "0", "", "0", "", "2");
+                    };
+                    look.Start();
+                    form.Show();
+                    // boxes come and are answered (each within 150 ms) while the ticks (every 50 ms) keep failing
+                    Ui.WaitFor(() => seen > 30 || ticking > 0, 3000);
+                    if (ticking == 0)
+                        WriteStatus(spool, robots, "0", "", "0", "", "2");
+                    Assert.True(Ui.WaitFor(() => Label(form, "IniTicker") == "2"));
+                }
+            }));
+            Assert.Equal(0, ticking);
+            Assert.True(boxes.Count >= 2);
+            Assert.All(boxes, text => Assert.Equal(boxes[0], text));
         }
 
         [Fact]
@@ -259,11 +300,11 @@ namespace Tests
         public void StartupKeepsJobsAndTheirFilesAndDeletesOtherTopLevelFiles()
         {
             string spool = Spool("Robot_A");
-            foreach (string name in new[] { "a.jrq", "a.std", "b.qrj", "b.jpg", "c.inp", "old.don", "stray.txt" })
+            foreach (string name in new[] { "a.jrq", "a.std", "b.qrj", "b.jpg", "c.inp", "D.JRQ", "D.std", "old.don", "stray.txt" })
                 File.WriteAllText(Path.Combine(spool, name), "");
             Settle(spool);
             Ui.Run(() => new Watcher().Dispose());
-            Assert.Equal(new[] { "a.jrq", "a.std", "b.jpg", "b.qrj", "c.inp" }, Directory.GetFiles(spool).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "D.JRQ", "D.std", "a.jrq", "a.std", "b.jpg", "b.qrj", "c.inp" }, Directory.GetFiles(spool).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
             Assert.True(File.Exists(Path.Combine(spool, "Status", "SystemStatus.txt")));
         }
 

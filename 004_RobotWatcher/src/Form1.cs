@@ -55,11 +55,11 @@ namespace RobotWatcher
 
                 List<FileInfo> JobFiles = new List<FileInfo>();
 
-                // First pass: collect every job file. The extension test is case-sensitive, so
-                // ".JRQ" does not count as a job file.
+                // First pass: collect every job file. The extension test ignores case, so ".JRQ"
+                // counts as a job file too.
                 foreach (FileInfo item in Dateien)
                 {
-                    if (item.Extension == ".jrq" || item.Extension == ".qrj" || item.Extension == ".inp")
+                    if (item.Extension.ToLower() == ".jrq" || item.Extension.ToLower() == ".qrj" || item.Extension.ToLower() == ".inp")
                     {
                         //alle infos in die Liste hinzufügen
                         JobFiles.Add(item);
@@ -68,7 +68,7 @@ namespace RobotWatcher
                 //Liste erstellt, jetzt suchen wir alle zu löschenden Dateien
                 foreach (FileInfo item in Dateien)
                 {
-                    if (item.Extension != ".jrq" && item.Extension != ".qrj" && item.Extension != ".inp")
+                    if (item.Extension.ToLower() != ".jrq" && item.Extension.ToLower() != ".qrj" && item.Extension.ToLower() != ".inp")
                     {
                         //Datei Pruefen
                         bool DeleteFllageExistiert = false;
@@ -77,9 +77,16 @@ namespace RobotWatcher
                             if (Path.GetFileNameWithoutExtension(item2.Name) == Path.GetFileNameWithoutExtension(item.Name))
                                 DeleteFllageExistiert = true;
                         }
+                        // A file that is locked or read-only stays where it is.
                         if (DeleteFllageExistiert == false)
                         {
-                            item.Delete();
+                            try
+                            {
+                                item.Delete();
+                            }
+                            catch (Exception)
+                            {
+                            }
                         }
                     }
                 }
@@ -359,8 +366,8 @@ namespace RobotWatcher
                     {
                     }
                 }
-                // A failed copy switches the matrix to the status error colours and text. The old
-                // copy is then read below.
+                // A failed copy switches the matrix to the status error colours and text and ends
+                // the tick, so nothing below hides them again.
                 try
                 {
                     File.Copy(PTBurnPfad + "\\" + StatusDir + "\\" + StatusIni, MainINI);
@@ -374,6 +381,7 @@ namespace RobotWatcher
                     matrixControl1.OffColor = Color.CornflowerBlue;
                     this.matrixControl1.Refresh();
                     this.matrixControl1.SetText(sprache.error_status);
+                    return;
                 }
                 try
                 {
@@ -440,15 +448,16 @@ namespace RobotWatcher
                         Ansichten[i].DiscsInLeft = cfg.getValue(Ansichten[i].RoboterName, "DiscsInLeftBin", false);
                         Ansichten[i].DiscsInRight = cfg.getValue(Ansichten[i].RoboterName, "DiscsInRightBin", false);
 
-                        // The robot's status file is copied to the path named by StatusFile, taken
-                        // as it stands. The old file is deleted first, because Copy does not
+                        // The robot's status file is copied into the work folder under the name
+                        // StatusFile gives. The old copy is deleted first, because Copy does not
                         // overwrite.
-                        if (File.Exists(Ansichten[i].RoboterIniFile))
-                            File.Delete(Ansichten[i].RoboterIniFile);
+                        string RoboterKopie = PTBurnPfad + "\\" + TmpWorkDir + "\\" + Ansichten[i].RoboterIniFile;
+                        if (File.Exists(RoboterKopie))
+                            File.Delete(RoboterKopie);
 
-                        File.Copy(PTBurnPfad + "\\" + StatusDir + "\\" + cfg.getValue(Ansichten[i].RoboterName, "StatusFile", false), Ansichten[i].RoboterIniFile);
+                        File.Copy(PTBurnPfad + "\\" + StatusDir + "\\" + cfg.getValue(Ansichten[i].RoboterName, "StatusFile", false), RoboterKopie);
 
-                        CfgFile cg = new CfgFile(Ansichten[i].RoboterIniFile);
+                        CfgFile cg = new CfgFile(RoboterKopie);
 
                         Ansichten[i].SystemStatus = cg.getValue("System", "SystemStatus", false);
                         Ansichten[i].ActionDrive0 = cg.getValue("System", "DriveState0", false);
@@ -540,7 +549,10 @@ namespace RobotWatcher
                 }
                 catch (Exception exep)
                 {
+                    // The timer waits while the box is open, so no second box stacks on it.
+                    IniCopyTimer.Enabled = false;
                     MessageBox.Show(exep.Message);
+                    IniCopyTimer.Enabled = true;
                 }
             }
             else
