@@ -509,7 +509,7 @@ namespace RoboterStatus
 			{
 				// Preview always uses the formula from the working directory, never the AppData
 				// one.
-				File.Copy(Environment.CurrentDirectory + @"\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std");
+				File.Copy(Environment.CurrentDirectory + @"\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
 				jrq.WriteLine("Message = GENERATE_PREVIEW");
 				jrq.WriteLine("PathFrom = " + _ServerPTBurn + "\\" + ZeitDatei + ".std");
 				jrq.WriteLine("PathTo = " + _ServerPTBurn + "\\" + ZeitDatei + ".jpg");
@@ -561,7 +561,7 @@ namespace RoboterStatus
 			{
 				// The chosen file is copied under the .std name. The button is only enabled for
 				// .std files.
-				File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + ".std");
+				File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
 				jrq.WriteLine("Message = GENERATE_PREVIEW");
 				jrq.WriteLine("PathFrom = " + _ServerPTBurn + "\\" + ZeitDatei + ".std");
 				jrq.WriteLine("PathTo = " + _ServerPTBurn + "\\" + ZeitDatei + ".jpg");

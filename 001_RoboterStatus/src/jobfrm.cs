@@ -401,7 +401,7 @@ namespace RoboterStatus
             StreamWriter streamWriter = new StreamWriter(_PTBurnPfad + "\\" + ZeitDatei + ".PTM");
             try
             {
-                System.IO.File.Copy(Environment.CurrentDirectory + "\\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std");
+                System.IO.File.Copy(Environment.CurrentDirectory + "\\formular.std", _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
                 streamWriter.WriteLine("Message = GENERATE_PREVIEW");
                 streamWriter.WriteLine("PathFrom = " + _ServerPTBurn + "\\" + ZeitDatei + ".std");
                 streamWriter.WriteLine("PathTo = " + _ServerPTBurn + "\\" + ZeitDatei + ".jpg");
@@ -438,7 +438,7 @@ namespace RoboterStatus
             StreamWriter streamWriter = new StreamWriter(_PTBurnPfad + "\\" + ZeitDatei + ".PTM");
             try
             {
-                System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + ".std");
+                System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + ".std", true);
                 streamWriter.WriteLine("Message = GENERATE_PREVIEW");
                 streamWriter.WriteLine("PathFrom = " + _ServerPTBurn + "\\" + ZeitDatei + ".std");
                 streamWriter.WriteLine("PathTo = " + _ServerPTBurn + "\\" + ZeitDatei + ".jpg");
