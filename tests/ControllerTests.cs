@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>002_PTBurnController, created as its Main creates it: <c>new Form1(args[0])</c>.</summary>
+    /// <summary>PTBurnController, created as its Main creates it: <c>new Form1(args[0])</c>.</summary>
     public class ControllerTests
     {
         private static string SavedPath => PTBurnController.Properties.Settings.Default.ptburnpath;

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 001's job dialogs, opened as the control's context menu opens them
+    /// RoboterStatus's job dialogs, opened as the control's context menu opens them
     /// (<c>new JobFrm(robot, count, spool).ShowDialog()</c>) and used as a user does.
     /// </summary>
     public class JobDialogTests

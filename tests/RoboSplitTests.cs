@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 003_RoboSplitV2 through <c>Form1</c> as Program.Main creates it, with the service stand-in
+    /// RoboSplitV2 through <c>Form1</c> as Program.Main creates it, with the service stand-in
     /// serving a spool folder of its own; dialogs are answered as a user does.
     /// </summary>
     public class RoboSplitTests : IDisposable
@@ -54,7 +54,7 @@ namespace Tests
             return spool;
         }
 
-        /// <summary>The repository's bin/: 003's working directory, where it finds PTBurnController.exe and RobotWatcher\RobotWatcher.exe.</summary>
+        /// <summary>The repository's bin/: RoboSplitV2's working directory, where it finds PTBurnController.exe and RobotWatcher\RobotWatcher.exe.</summary>
         private static string BinDir()
         {
             string dir = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
@@ -584,7 +584,7 @@ namespace Tests
                 Ui.Run(() => Click(Open(), "robotWatcherToolStripMenuItem"));
             }
             finally { Environment.CurrentDirectory = cwd; }
-            // Started under the path of the README's start of 004, it reads the same user settings.
+            // Started under the path of the README's start of RobotWatcher, it reads the same user settings.
             Assert.True(Ui.WaitFor(() => Children("RobotWatcher/RobotWatcher.exe").Any()));
             foreach (int id in Children("RobotWatcher/RobotWatcher.exe"))
                 Process.GetProcessById(id).Kill();

@@ -13,7 +13,7 @@ using Watcher = RobotWatcher.Form1;
 
 namespace Tests
 {
-    /// <summary>004_RobotWatcher, created as its Main creates it: <c>new Form1()</c>, on a spool
+    /// <summary>RobotWatcher, created as its Main creates it: <c>new Form1()</c>, on a spool
     /// folder holding the status files the burning service writes.</summary>
     public class RobotWatcherTests
     {
@@ -138,7 +138,7 @@ namespace Tests
                 WriteStatus(spool, robots, "22", "Robot_A: align", "22", "Align the printer", "3");
                 Assert.True(Ui.WaitFor(() => Label(form, "IniTicker") == "3"));
                 Assert.Equal("Robot_A: align", Label(form, "toolStripStatusErrorLabel"));
-                // 60 steps of 10 ms outlast several of 004's ticks of 200 ms without the text starting again.
+                // 60 steps of 10 ms outlast several of RobotWatcher's ticks of 200 ms without the text starting again.
                 Assert.True(Ui.WaitFor(() => Ui.Field<string>(banner, "_text") == "Align the printer" && Ui.Field<int>(banner, "_versatz") >= 60));
                 Assert.True(banner.Visible);
 

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 001_RoboterStatus: the robot-status control, created and fed as 004_RobotWatcher does
+    /// RoboterStatus: the robot-status control, created and fed as RobotWatcher does
     /// (PTBurnPfad, RoboterName, then RoboterIniFile and SetRobotType on each of its ticks).
     /// </summary>
     public class RoboterStatusTests
@@ -48,7 +48,7 @@ GoodDiscs = 1
             return spool;
         }
 
-        /// <summary>A control in a shown form, as a view of 004 after its first tick.</summary>
+        /// <summary>A control in a shown form, as a view of RobotWatcher after its first tick.</summary>
         private static RoboterStatus.RoboterStatus View(string spool, short robotType = 1)
         {
             RoboterStatus.RoboterStatus view = new RoboterStatus.RoboterStatus();

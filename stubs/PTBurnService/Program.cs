@@ -148,7 +148,7 @@ static class Program
                 BadLife = GetInt(ini, sec, "BadDiscsLife", 0),
             };
             // Types 6 and 11 have one drive and one bin; the cartridge layout follows the control's
-            // ink bars (001 RoboterStatus.SetRobotType): 8 has black plus three colours, 6/11/12 one
+            // ink bars (RoboterStatus.SetRobotType): 8 has black plus three colours, 6/11/12 one
             // colour cartridge, the others colour and black.
             bool oneDrive = r.Type == 6 || r.Type == 11;
             r.BinSize = oneDrive ? 20 : (r.Type == 0 || r.Type == 1 || r.Type == 4) ? 25 : 50;
@@ -213,7 +213,7 @@ static class Program
         };
         j.Id = Get(kv, "", "JobID", j.Base);
         if (j.Id.Length == 0) j.Id = j.Base;
-        // A new job of the same ID (003 numbers its rows anew every run) replaces the finished one.
+        // A new job of the same ID (RoboSplitV2 numbers its rows anew every run) replaces the finished one.
         Jobs.RemoveAll(x => x.State >= 2 && x.Id.Equals(j.Id, OIC));
         Jobs.Add(j);
         MoveJob(j, ".qrj");
