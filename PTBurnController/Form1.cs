@@ -165,11 +165,11 @@ namespace PTBurnController
         {
             // A new controller is created on every 600 ms tick, so the label shows the current
             // status rather than one cached on the PTBurnController field.
-            using (ServiceController serviceRunning = new ServiceController("PTBurnService"))
+            using (ServiceController burnService = new ServiceController("PTBurnService"))
             {
                 try
                 {
-                    lbl_ServiceStatus.Text = serviceRunning.Status.ToString();
+                    lbl_ServiceStatus.Text = burnService.Status.ToString();
                 }
                 catch (InvalidOperationException ex)
                 {
