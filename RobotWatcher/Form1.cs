@@ -71,14 +71,14 @@ namespace RobotWatcher
                     if (item.Extension.ToLower() != ".jrq" && item.Extension.ToLower() != ".qrj" && item.Extension.ToLower() != ".inp")
                     {
                         //Datei Pruefen
-                        bool DeleteFllageExistiert = false;
+                        bool JobDateiExistiert = false;
                         foreach (FileInfo item2 in JobFiles)
                         {
                             if (Path.GetFileNameWithoutExtension(item2.Name) == Path.GetFileNameWithoutExtension(item.Name))
-                                DeleteFllageExistiert = true;
+                                JobDateiExistiert = true;
                         }
                         // A file that is locked or read-only stays where it is.
-                        if (DeleteFllageExistiert == false)
+                        if (JobDateiExistiert == false)
                         {
                             try
                             {
