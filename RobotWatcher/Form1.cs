@@ -507,12 +507,12 @@ namespace RobotWatcher
                         {
                             if (Ansichten[i].SimpleJob1_Status != cg.getValue(Ansichten[i].SimpleJob1, "CurrentStatus", false))
                             {
-                                string a2 = "";
-                                a2 = "GoodDiscs: " + cg.getValue(Ansichten[i].SimpleJob1, "GoodDiscs", false) + " ";
-                                a2 += "BadDiscs: " + cg.getValue(Ansichten[i].SimpleJob1, "BadDiscs", false) + " ";
-                                a2 += "DiscsRemaining: " + cg.getValue(Ansichten[i].SimpleJob1, "DiscsRemaining", false) + " ";
-                                a2 += "Status: " + cg.getValue(Ansichten[i].SimpleJob1, "CurrentStatus", false) + " ";
-                                Ansichten[i].AddAktion(Ansichten[i].SimpleJob1, a2);
+                                string Aktion = "";
+                                Aktion = "GoodDiscs: " + cg.getValue(Ansichten[i].SimpleJob1, "GoodDiscs", false) + " ";
+                                Aktion += "BadDiscs: " + cg.getValue(Ansichten[i].SimpleJob1, "BadDiscs", false) + " ";
+                                Aktion += "DiscsRemaining: " + cg.getValue(Ansichten[i].SimpleJob1, "DiscsRemaining", false) + " ";
+                                Aktion += "Status: " + cg.getValue(Ansichten[i].SimpleJob1, "CurrentStatus", false) + " ";
+                                Ansichten[i].AddAktion(Ansichten[i].SimpleJob1, Aktion);
                             }
                         }
                         // The stored status is updated on every tick, even for jobs that were not
@@ -523,12 +523,12 @@ namespace RobotWatcher
                         {
                             if (Ansichten[i].SimpleJob2_Status != cg.getValue(Ansichten[i].SimpleJob2, "CurrentStatus", false))
                             {
-                                string a1 = "";
-                                a1 = "GoodDiscs: " + cg.getValue(Ansichten[i].SimpleJob2, "GoodDiscs", false) + " ";
-                                a1 += "BadDiscs: " + cg.getValue(Ansichten[i].SimpleJob2, "BadDiscs", false) + " ";
-                                a1 += "DiscsRemaining: " + cg.getValue(Ansichten[i].SimpleJob2, "DiscsRemaining", false) + " ";
-                                a1 += "Status: " + cg.getValue(Ansichten[i].SimpleJob2, "CurrentStatus", false) + " ";
-                                Ansichten[i].AddAktion(Ansichten[i].SimpleJob2, a1);
+                                string Aktion2 = "";
+                                Aktion2 = "GoodDiscs: " + cg.getValue(Ansichten[i].SimpleJob2, "GoodDiscs", false) + " ";
+                                Aktion2 += "BadDiscs: " + cg.getValue(Ansichten[i].SimpleJob2, "BadDiscs", false) + " ";
+                                Aktion2 += "DiscsRemaining: " + cg.getValue(Ansichten[i].SimpleJob2, "DiscsRemaining", false) + " ";
+                                Aktion2 += "Status: " + cg.getValue(Ansichten[i].SimpleJob2, "CurrentStatus", false) + " ";
+                                Ansichten[i].AddAktion(Ansichten[i].SimpleJob2, Aktion2);
                             }
                         }
                         Ansichten[i].SimpleJob2_Status = cg.getValue(Ansichten[i].SimpleJob2, "CurrentStatus", false);
@@ -536,12 +536,12 @@ namespace RobotWatcher
                         {
                             if (Ansichten[i].SimpleJob3_Status != cg.getValue(Ansichten[i].SimpleJob3, "CurrentStatus", false))
                             {
-                                string a3 = "";
-                                a3 = "GoodDiscs: " + cg.getValue(Ansichten[i].SimpleJob3, "GoodDiscs", false) + " ";
-                                a3 += "BadDiscs: " + cg.getValue(Ansichten[i].SimpleJob3, "BadDiscs", false) + " ";
-                                a3 += "DiscsRemaining: " + cg.getValue(Ansichten[i].SimpleJob3, "DiscsRemaining", false) + " ";
-                                a3 += "Status: " + cg.getValue(Ansichten[i].SimpleJob3, "CurrentStatus", false) + " ";
-                                Ansichten[i].AddAktion(Ansichten[i].SimpleJob3, a3);
+                                string Aktion3 = "";
+                                Aktion3 = "GoodDiscs: " + cg.getValue(Ansichten[i].SimpleJob3, "GoodDiscs", false) + " ";
+                                Aktion3 += "BadDiscs: " + cg.getValue(Ansichten[i].SimpleJob3, "BadDiscs", false) + " ";
+                                Aktion3 += "DiscsRemaining: " + cg.getValue(Ansichten[i].SimpleJob3, "DiscsRemaining", false) + " ";
+                                Aktion3 += "Status: " + cg.getValue(Ansichten[i].SimpleJob3, "CurrentStatus", false) + " ";
+                                Ansichten[i].AddAktion(Ansichten[i].SimpleJob3, Aktion3);
                             }
                         }
                         Ansichten[i].SimpleJob3_Status = cg.getValue(Ansichten[i].SimpleJob3, "CurrentStatus", false);
