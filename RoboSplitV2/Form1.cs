@@ -18,7 +18,7 @@ namespace RoboSplitV2 {
         private const string VolumeNameMarker = "[VOLUMENAME]";
 
         string PTBurnPfad = "";
-        int BrenGeschwindigkeit;
+        int BrennGeschwindigkeit;
 
         string SystemIniFile = "";
         string RoboterName = "";
@@ -56,7 +56,7 @@ namespace RoboSplitV2 {
             LadeUpdaterSprache();
             SystemIniFile = RoboSplitV2.Properties.Settings.Default.PTBurnPath + "\\Status\\SystemStatus.txt";
             PTBurnPfad = RoboSplitV2.Properties.Settings.Default.PTBurnPath;
-            BrenGeschwindigkeit = RoboSplitV2.Properties.Settings.Default.BrennSpeed;
+            BrennGeschwindigkeit = RoboSplitV2.Properties.Settings.Default.BrennSpeed;
             // Status polling runs only when the robot values were loaded.
             SystemStatusTimer.Enabled = LoadRoboterValues();
             ts_error.Text = "";
@@ -99,9 +99,9 @@ namespace RoboSplitV2 {
                     retval = true;
                 }
                 // An empty SysErrorNumber or "0" means no system error.
-                string currentErrrorNumber = systemCFG.getValue("System", "SysErrorNumber", false);
-                if (currentErrrorNumber != "" && currentErrrorNumber != "0") {
-                    MessageBox.Show(RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrrorNumber), RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                string currentErrorNumber = systemCFG.getValue("System", "SysErrorNumber", false);
+                if (currentErrorNumber != "" && currentErrorNumber != "0") {
+                    MessageBox.Show(RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrorNumber), RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             else
@@ -114,8 +114,8 @@ namespace RoboSplitV2 {
             // Job files left from an earlier session are offered for deletion. Each delete has its
             // own catch so one locked file does not stop the rest.
             if (filesINP.Length != 0 || filesJRQ.Length != 0 || filesQRJ.Length != 0) {
-                var reslt = MessageBox.Show("noch jobs - löschen?", RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (reslt == DialogResult.Yes) {
+                var result = MessageBox.Show("noch jobs - löschen?", RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (result == DialogResult.Yes) {
                     foreach (string item in filesINP) {
                         try {
                             System.IO.File.Delete(item);
@@ -202,7 +202,7 @@ namespace RoboSplitV2 {
             dlg_Optionen setPath = new dlg_Optionen();
             if (setPath.ShowDialog() == DialogResult.OK) {
                 PTBurnPfad = RoboSplitV2.Properties.Settings.Default.PTBurnPath;
-                BrenGeschwindigkeit = RoboSplitV2.Properties.Settings.Default.BrennSpeed;
+                BrennGeschwindigkeit = RoboSplitV2.Properties.Settings.Default.BrennSpeed;
                 SystemIniFile = RoboSplitV2.Properties.Settings.Default.PTBurnPath + "\\Status\\SystemStatus.txt";
                 // Re-running LoadRoboterValues repeats the leftover-job prompt and the service
                 // check for the new path.
@@ -348,23 +348,23 @@ namespace RoboSplitV2 {
             //DataGridViewImport.Columns.Count - 1 = jobstate
             int JobStateCol = DataGridViewImport.Columns.Count - 1;
 
-            string currentErrrorNumber = "0";
+            string currentErrorNumber = "0";
             if (File.Exists(RoboSplitV2.Properties.Settings.Default.PTBurnPath + "\\Status\\SystemStatus.txt")) {
                 //get sys and robot error
-                currentErrrorNumber = cfg.getValue("System", "SysErrorNumber", false);
+                currentErrorNumber = cfg.getValue("System", "SysErrorNumber", false);
                 // GetString returns null for unknown numbers, and string concatenation turns that
                 // into just the prefix.
-                ts_error.Text = "System: " + RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrrorNumber);
+                ts_error.Text = "System: " + RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrorNumber);
                 ts_R1_error.Text = "Robot1: " + RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + cfg.getValue(RoboterName, "SysErrorNumber", false));
                 // The timer is switched off while a modal box is open so the 5-second ticks do not
                 // pile up further dialogs. It is switched back on after the switch.
-                if (currentErrrorNumber != "" && currentErrrorNumber != "0") {
+                if (currentErrorNumber != "" && currentErrorNumber != "0") {
                     //stop sysStatusTimer
                     System.Threading.Thread playerThread = new System.Threading.Thread(new System.Threading.ThreadStart(MyPlayerThreadFunction));
                     playerThread.Start();
 
                     SystemStatusTimer.Enabled = false;
-                    switch (currentErrrorNumber) {
+                    switch (currentErrorNumber) {
                         // For the listed errors, OK only closes the box and Cancel drops a message
                         // file into the spool folder. The file name is fixed, so a repeat
                         // overwrites the earlier file.
@@ -415,10 +415,10 @@ namespace RoboSplitV2 {
                             // ResourceManager returns null for an unknown key, hence the ?? "". A
                             // text of two characters or fewer is treated as an unknown error
                             // number.
-                            if ((RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrrorNumber) ?? "").Length > 2)
-                                MessageBox.Show(RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrrorNumber), RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            if ((RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrorNumber) ?? "").Length > 2)
+                                MessageBox.Show(RoboSplitV2.Resources.PTErrors.ResourceManager.GetString("Error" + currentErrorNumber), RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             else
-                                MessageBox.Show("Unknown PTBurn Error number: " + currentErrrorNumber, RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show("Unknown PTBurn Error number: " + currentErrorNumber, RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             break;
                     }
                     SystemStatusTimer.Enabled = true;
