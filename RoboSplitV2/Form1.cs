@@ -310,19 +310,19 @@ namespace RoboSplitV2 {
         private void StopToolStripButton_Click(object sender, EventArgs e) {
             if (MessageBox.Show(RoboSplitV2.Resources.sprache.QuestionStopAllJobs, RoboSplitV2.Resources.sprache.msgbox_achtung, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                 //delete all old *.JRQ-,ERR-,DON-files, create *.PTM-files for all QRJ- and INP-files
-                string[] filesINP = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.jrq", SearchOption.TopDirectoryOnly);
-                string[] filesQJR = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.qrj", SearchOption.TopDirectoryOnly);
+                string[] filesJRQ = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.jrq", SearchOption.TopDirectoryOnly);
+                string[] filesQRJ = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.qrj", SearchOption.TopDirectoryOnly);
                 string[] filesInp = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.inp", SearchOption.TopDirectoryOnly);
                 string[] filesErr = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.err", SearchOption.TopDirectoryOnly);
                 string[] filesDON = System.IO.Directory.GetFiles(RoboSplitV2.Properties.Settings.Default.PTBurnPath, "*.don", SearchOption.TopDirectoryOnly);
                 try {
-                    foreach (string item in filesINP)
+                    foreach (string item in filesJRQ)
                         System.IO.File.Delete(item);
                     foreach (string item in filesErr)
                         System.IO.File.Delete(item);
                     foreach (string item in filesDON)
                         System.IO.File.Delete(item);
-                    foreach (string item in filesQJR) {
+                    foreach (string item in filesQRJ) {
                         string outFileName = Path.GetFileNameWithoutExtension(item) + ".ptm";
                         // Encoding.Default is the system ANSI code page.
                         using (StreamWriter wrt = new StreamWriter(RoboSplitV2.Properties.Settings.Default.PTBurnPath + "\\" + outFileName, false, Encoding.Default)) {
