@@ -312,7 +312,7 @@ namespace RoboSplitV2
             this.helpProvider1.SetShowHelp(this.rb_fixedLength, ((bool)(resources.GetObject("rb_fixedLength.ShowHelp"))));
             this.rb_fixedLength.TabStop = true;
             this.rb_fixedLength.UseVisualStyleBackColor = true;
-            this.rb_fixedLength.CheckedChanged += new System.EventHandler(this.fb_fixedWidth_CheckedChanged);
+            this.rb_fixedLength.CheckedChanged += new System.EventHandler(this.rb_fixedWidth_CheckedChanged);
             // 
             // label2
             // 
@@ -380,7 +380,7 @@ namespace RoboSplitV2
             this.chk_CustomVolumeNameFixed.Name = "chk_CustomVolumeNameFixed";
             this.helpProvider1.SetShowHelp(this.chk_CustomVolumeNameFixed, ((bool)(resources.GetObject("chk_CustomVolumeNameFixed.ShowHelp"))));
             this.chk_CustomVolumeNameFixed.UseVisualStyleBackColor = true;
-            this.chk_CustomVolumeNameFixed.CheckedChanged += new System.EventHandler(this.chk_CustomVolumeNameVariableFixed_CheckedChanged);
+            this.chk_CustomVolumeNameFixed.CheckedChanged += new System.EventHandler(this.chk_CustomVolumeNameFixed_CheckedChanged);
             // 
             // lbl_fixedLengthCount
             // 

@@ -63,7 +63,7 @@ namespace RoboSplitV2
             btn_NewEditPrintFile.Text = sprache.import_PrintFileNew;
         }
 
-        private void fb_fixedWidth_CheckedChanged(object sender, EventArgs e)
+        private void rb_fixedWidth_CheckedChanged(object sender, EventArgs e)
         {
             CheckBoxChange();
         }
@@ -773,7 +773,7 @@ namespace RoboSplitV2
             }
         }
 
-        private void chk_CustomVolumeNameVariableFixed_CheckedChanged(object sender, EventArgs e)
+        private void chk_CustomVolumeNameFixed_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_CustomVolumeNameFixed.Checked)
             {
