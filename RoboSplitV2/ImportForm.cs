@@ -52,12 +52,12 @@ namespace RoboSplitV2
             cb_encoding.SelectedItem = Settings.Default.DefaultEncoding;
 
             // Hilfedatei mit vollem Pfad angeben
-            var what = Application.StartupPath + "\\RoboSplit." + System.Globalization.CultureInfo.CurrentCulture.Name + ".chm";
+            var chmLangfilename = Application.StartupPath + "\\RoboSplit." + System.Globalization.CultureInfo.CurrentCulture.Name + ".chm";
             // A help file named for the current culture, such as RoboSplit.de-DE.chm, replaces the
             // en-EN default when present.
-            if (File.Exists(what))
+            if (File.Exists(chmLangfilename))
             {
-                HilfeDatei = what;
+                HilfeDatei = chmLangfilename;
             }
             helpProvider1.HelpNamespace = HilfeDatei;
             btn_NewEditPrintFile.Text = sprache.import_PrintFileNew;
@@ -228,7 +228,7 @@ namespace RoboSplitV2
             dataGridVariableColumns.Rows.Clear();
 
             //Eingabevariablen
-            var algo = tb_TextDelimiter.Text + tb_FieldDelimiter.Text + tb_TextDelimiter.Text;
+            var delim = tb_TextDelimiter.Text + tb_FieldDelimiter.Text + tb_TextDelimiter.Text;
 
             //// Alle Muster anwenden
             if (File.Exists(tb_filename.Text))
@@ -236,17 +236,17 @@ namespace RoboSplitV2
                 // The pattern built above is escaped for Regex.Split, as JobSetting does, so | or .
                 // split as plain characters. An empty text delimiter leaves only the field
                 // delimiter in the pattern.
-                using (var File32 = new StreamReader(tb_filename.Text, encoder))
+                using (var sr = new StreamReader(tb_filename.Text, encoder))
                 {
                     string line;
                     // die aktuell zu lesende Zeile holen
                     for (int i = 1; i < numFromLine.Value; i++)
                     {
-                        File32.ReadLine();
+                        sr.ReadLine();
                     }
                     // Past the end ReadLine returns null: a file shorter than numFromLine lines gives
                     // no rows.
-                    line = File32.ReadLine();
+                    line = sr.ReadLine();
                     if (line == null)
                         return;
                     // The split pattern is text delimiter + field delimiter + text delimiter, so
@@ -262,7 +262,7 @@ namespace RoboSplitV2
                         line = line.Substring(0, line.Length - tb_TextDelimiter.Text.Trim().Length);
                     }
                     // Zeile am Delimiter auseinandernehmen und Anzahl der Spalten feststellen
-                    var Values = Regex.Split(line, Regex.Escape(algo));
+                    var Values = Regex.Split(line, Regex.Escape(delim));
                     // Regeln auffüllen
                     for (var lauf = 0; lauf < Values.Length; lauf++)
                     {
@@ -297,10 +297,10 @@ namespace RoboSplitV2
                     // line's character count as a width hint. An empty file makes ReadLine return
                     // null. The resulting exception is swallowed and the label keeps its old text.
                     using (
-                        var File32 = new StreamReader(tb_filename.Text, Encoding.Default))
+                        var sr = new StreamReader(tb_filename.Text, Encoding.Default))
                     {
                         // Eingabedatei öffnen 
-                        var lineLength = File32.ReadLine().Length;
+                        var lineLength = sr.ReadLine().Length;
                         lbl_fixedLengthCount.Text = lineLength.ToString();
                     }
                 }
