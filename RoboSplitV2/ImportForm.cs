@@ -151,8 +151,7 @@ namespace RoboSplitV2
                 for (var j = 0; j < dataGridViewFixed.Rows.Count; j++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, j];
+                    var cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, j];
                     // A checkbox that was never toggled holds null. Writing false back lets the
                     // bool cast below succeed.
                     if (cell.Value == null)
@@ -201,8 +200,7 @@ namespace RoboSplitV2
                 for (var i = 0; i < dataGridVariableColumns.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
+                    var cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
                     if (cell.Value == null)
                         cell.Value = false;
                     s.IsDataLine = Convert.ToBoolean(cell.Value);
@@ -350,8 +348,7 @@ namespace RoboSplitV2
                             int size = Convert.ToInt16(dataGridViewFixed[1, i].Value.ToString());
                             regel.ZeilenNummer = i + 1;
                             regel.ZeilenLaenge = size;
-                            var cell = new DataGridViewCheckBoxCell();
-                            cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
+                            var cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
                             if (cell.Value == null)
                                 cell.Value = false;
                             regel.IsDataLine = (bool) cell.Value;
@@ -376,8 +373,7 @@ namespace RoboSplitV2
                         regel.ZeilenNummer = i + 1;
                         // Delimited rules carry no width, so 0 is stored.
                         regel.ZeilenLaenge = 0;
-                        var cell = new DataGridViewCheckBoxCell();
-                        cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
+                        var cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
                         if (cell.Value == null)
                             cell.Value = false;
                         regel.IsDataLine = (bool) cell.Value;
@@ -610,8 +606,7 @@ namespace RoboSplitV2
                 for (int i = 0; i < dataGridViewFixed.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
+                    var cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
                     if (cell.Value == null)
                         cell.Value = false;
                     s.IsDataLine = (bool) cell.Value;
@@ -632,8 +627,7 @@ namespace RoboSplitV2
                 for (var i = 0; i < dataGridVariableColumns.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
+                    var cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
                     if (cell.Value == null)
                         cell.Value = false;
                     //Checked sind die Datenfelder.. alles andere auffüllen mit false;

@@ -52,7 +52,7 @@ namespace RoboSplitV2
         public DataTable FuelleTable(int AnzahlZeilen)
         {
             int AnzRows = AnzahlZeilen;
-            DataTable tb = new DataTable();
+            DataTable tb;
             if (AnzRows == 0)
             {
                 // This is kept below int.MaxValue so that the readers' "AnzahlZeilen + 1" loop
