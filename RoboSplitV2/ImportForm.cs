@@ -52,18 +52,18 @@ namespace RoboSplitV2
             cb_encoding.SelectedItem = Settings.Default.DefaultEncoding;
 
             // Hilfedatei mit vollem Pfad angeben
-            var what = Application.StartupPath + "\\RoboSplit." + System.Globalization.CultureInfo.CurrentCulture.Name + ".chm";
+            var chmLangfilename = Application.StartupPath + "\\RoboSplit." + System.Globalization.CultureInfo.CurrentCulture.Name + ".chm";
             // A help file named for the current culture, such as RoboSplit.de-DE.chm, replaces the
             // en-EN default when present.
-            if (File.Exists(what))
+            if (File.Exists(chmLangfilename))
             {
-                HilfeDatei = what;
+                HilfeDatei = chmLangfilename;
             }
             helpProvider1.HelpNamespace = HilfeDatei;
             btn_NewEditPrintFile.Text = sprache.import_PrintFileNew;
         }
 
-        private void fb_fixedWidth_CheckedChanged(object sender, EventArgs e)
+        private void rb_fixedWidth_CheckedChanged(object sender, EventArgs e)
         {
             CheckBoxChange();
         }
@@ -151,8 +151,7 @@ namespace RoboSplitV2
                 for (var j = 0; j < dataGridViewFixed.Rows.Count; j++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, j];
+                    var cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, j];
                     // A checkbox that was never toggled holds null. Writing false back lets the
                     // bool cast below succeed.
                     if (cell.Value == null)
@@ -201,8 +200,7 @@ namespace RoboSplitV2
                 for (var i = 0; i < dataGridVariableColumns.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
+                    var cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
                     if (cell.Value == null)
                         cell.Value = false;
                     s.IsDataLine = Convert.ToBoolean(cell.Value);
@@ -228,7 +226,7 @@ namespace RoboSplitV2
             dataGridVariableColumns.Rows.Clear();
 
             //Eingabevariablen
-            var algo = tb_TextDelimiter.Text + tb_FieldDelimiter.Text + tb_TextDelimiter.Text;
+            var delim = tb_TextDelimiter.Text + tb_FieldDelimiter.Text + tb_TextDelimiter.Text;
 
             //// Alle Muster anwenden
             if (File.Exists(tb_filename.Text))
@@ -236,17 +234,17 @@ namespace RoboSplitV2
                 // The pattern built above is escaped for Regex.Split, as JobSetting does, so | or .
                 // split as plain characters. An empty text delimiter leaves only the field
                 // delimiter in the pattern.
-                using (var File32 = new StreamReader(tb_filename.Text, encoder))
+                using (var sr = new StreamReader(tb_filename.Text, encoder))
                 {
                     string line;
                     // die aktuell zu lesende Zeile holen
                     for (int i = 1; i < numFromLine.Value; i++)
                     {
-                        File32.ReadLine();
+                        sr.ReadLine();
                     }
                     // Past the end ReadLine returns null: a file shorter than numFromLine lines gives
                     // no rows.
-                    line = File32.ReadLine();
+                    line = sr.ReadLine();
                     if (line == null)
                         return;
                     // The split pattern is text delimiter + field delimiter + text delimiter, so
@@ -262,7 +260,7 @@ namespace RoboSplitV2
                         line = line.Substring(0, line.Length - tb_TextDelimiter.Text.Trim().Length);
                     }
                     // Zeile am Delimiter auseinandernehmen und Anzahl der Spalten feststellen
-                    var Values = Regex.Split(line, Regex.Escape(algo));
+                    var Values = Regex.Split(line, Regex.Escape(delim));
                     // Regeln auffüllen
                     for (var lauf = 0; lauf < Values.Length; lauf++)
                     {
@@ -297,10 +295,10 @@ namespace RoboSplitV2
                     // line's character count as a width hint. An empty file makes ReadLine return
                     // null. The resulting exception is swallowed and the label keeps its old text.
                     using (
-                        var File32 = new StreamReader(tb_filename.Text, Encoding.Default))
+                        var sr = new StreamReader(tb_filename.Text, Encoding.Default))
                     {
                         // Eingabedatei öffnen 
-                        var lineLength = File32.ReadLine().Length;
+                        var lineLength = sr.ReadLine().Length;
                         lbl_fixedLengthCount.Text = lineLength.ToString();
                     }
                 }
@@ -350,8 +348,7 @@ namespace RoboSplitV2
                             int size = Convert.ToInt16(dataGridViewFixed[1, i].Value.ToString());
                             regel.ZeilenNummer = i + 1;
                             regel.ZeilenLaenge = size;
-                            var cell = new DataGridViewCheckBoxCell();
-                            cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
+                            var cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
                             if (cell.Value == null)
                                 cell.Value = false;
                             regel.IsDataLine = (bool) cell.Value;
@@ -376,8 +373,7 @@ namespace RoboSplitV2
                         regel.ZeilenNummer = i + 1;
                         // Delimited rules carry no width, so 0 is stored.
                         regel.ZeilenLaenge = 0;
-                        var cell = new DataGridViewCheckBoxCell();
-                        cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
+                        var cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
                         if (cell.Value == null)
                             cell.Value = false;
                         regel.IsDataLine = (bool) cell.Value;
@@ -610,8 +606,7 @@ namespace RoboSplitV2
                 for (int i = 0; i < dataGridViewFixed.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
+                    var cell = (DataGridViewCheckBoxCell) dataGridViewFixed[2, i];
                     if (cell.Value == null)
                         cell.Value = false;
                     s.IsDataLine = (bool) cell.Value;
@@ -632,8 +627,7 @@ namespace RoboSplitV2
                 for (var i = 0; i < dataGridVariableColumns.Rows.Count; i++)
                 {
                     var s = new DatenZurodnungsStruct();
-                    var cell = new DataGridViewCheckBoxCell();
-                    cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
+                    var cell = (DataGridViewCheckBoxCell) dataGridVariableColumns[1, i];
                     if (cell.Value == null)
                         cell.Value = false;
                     //Checked sind die Datenfelder.. alles andere auffüllen mit false;
@@ -773,7 +767,7 @@ namespace RoboSplitV2
             }
         }
 
-        private void chk_CustomVolumeNameVariableFixed_CheckedChanged(object sender, EventArgs e)
+        private void chk_CustomVolumeNameFixed_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_CustomVolumeNameFixed.Checked)
             {
