@@ -291,7 +291,7 @@ namespace RobotWatcher
                 IniCopyTimer.Enabled = true;           
         }
 
-        private void Form1_RoboterConfigChangedEvent(object sender, MyEventArgs e)
+        private void Form1_RoboterConfigChangedEvent(object sender, RoboterConfigChangedEventArgs e)
         {
         }
 

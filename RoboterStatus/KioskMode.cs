@@ -6,14 +6,14 @@ namespace RoboterStatus
     /// <summary>
     /// Carries the path of the robot configuration file that changed.
     /// </summary>
-    public class MyEventArgs : EventArgs
+    public class RoboterConfigChangedEventArgs : EventArgs
     {
         private string RoboterXMLFile = "";
 
         /// <summary>
         /// The path is stored as given; null or empty is not rejected.
         /// </summary>
-        public MyEventArgs(string _XMLDatei)
+        public RoboterConfigChangedEventArgs(string _XMLDatei)
         {
             RoboterXMLFile = _XMLDatei;
         }

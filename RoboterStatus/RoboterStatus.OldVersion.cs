@@ -192,7 +192,7 @@ namespace RoboterStatus
 		}
 
 
-		protected virtual void OnRoboterChangedEvent(MyEventArgs e)
+		protected virtual void OnRoboterChangedEvent(RoboterConfigChangedEventArgs e)
 		{
 			RoboterConfigChangedEvent(this, e);
 		}
@@ -1385,7 +1385,7 @@ namespace RoboterStatus
 			{
 				// Listeners are told only when the dialog ends with OK, but the XML is reloaded in
 				// every case so the labels match the file.
-				OnRoboterChangedEvent(new MyEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
+				OnRoboterChangedEvent(new RoboterConfigChangedEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
 			}
 			XMLLaden();
 		}

@@ -15,7 +15,7 @@ namespace RoboterStatus
 {
 	public class RoboterStatus : UserControl
 	{
-		public delegate void RoboterConfigChanged(object source, MyEventArgs e);
+		public delegate void RoboterConfigChanged(object source, RoboterConfigChangedEventArgs e);
 
 		private short _InkType0;
 
@@ -195,7 +195,7 @@ namespace RoboterStatus
 			_RechnerName = Environment.MachineName;
 		}
 
-		protected virtual void OnRoboterChangedEvent(MyEventArgs e)
+		protected virtual void OnRoboterChangedEvent(RoboterConfigChangedEventArgs e)
 		{
 			if (this.RoboterConfigChangedEvent != null)
 			{
@@ -1374,7 +1374,7 @@ namespace RoboterStatus
 		{
 			if (new RobotConfigFrm(_PTBurnPfad, RoboterName, _RobotType.ToString(), DruckkonfigEinblenden).ShowDialog() == DialogResult.OK)
 			{
-				OnRoboterChangedEvent(new MyEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
+				OnRoboterChangedEvent(new RoboterConfigChangedEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
 			}
 			XMLLaden();
 		}

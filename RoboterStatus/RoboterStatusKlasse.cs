@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace RoboterStatus
 {
     /// <summary>
-    /// Raised with the changed configuration file's path in MyEventArgs.
+    /// Raised with the changed configuration file's path in RoboterConfigChangedEventArgs.
     /// </summary>
-    public delegate void RoboterConfigChanged(object sender, MyEventArgs e);
+    public delegate void RoboterConfigChanged(object sender, RoboterConfigChangedEventArgs e);
 }
