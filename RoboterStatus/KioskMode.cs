@@ -27,12 +27,12 @@ namespace RoboterStatus
     /// <summary>
     /// Tells listeners to switch kiosk mode on or off for the named robot.
     /// </summary>
-    public class KioskModeEventArts : EventArgs
+    public class KioskModeEventArgs : EventArgs
     {
         public bool KioskModeAn = true;
         public string RoboterName = "";
 
-        public KioskModeEventArts(bool Anstellen, string _RoboterName)
+        public KioskModeEventArgs(bool Anstellen, string _RoboterName)
         {
             KioskModeAn = Anstellen;
             RoboterName = _RoboterName;
