@@ -1396,10 +1396,10 @@ namespace RoboterStatus
 			// A burn folder path that starts with a backslash (a network share) puts the
 			// per-machine copy under the user's application data folder instead of under the
 			// share. Other paths keep the copy in Status\<machine name> beside the source file.
-			bool flag = _PTBurnPfad.StartsWith("\\");
+			bool netzwerkPfad = _PTBurnPfad.StartsWith("\\");
 			string filename = "";
-			bool flag2 = true;
-			if (!flag)
+			bool kopiert = true;
+			if (!netzwerkPfad)
 			{
 				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
 			}
@@ -1417,9 +1417,9 @@ namespace RoboterStatus
 			}
 			catch (Exception)
 			{
-				flag2 = false;
+				kopiert = false;
 			}
-			if (flag2)
+			if (kopiert)
 			{
 				CfgFile cfgFile = new CfgFile(filename);
 				// The cartridge types must be assigned before the fill levels. The InkFill setters

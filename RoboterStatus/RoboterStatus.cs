@@ -1389,30 +1389,30 @@ namespace RoboterStatus
 			// When the path starts with a backslash, the working copy goes under the user's
 			// roaming application data instead of the Status folder of the share. The values are
 			// parsed from this copy; the robot's own file is only read by File.Copy.
-			bool flag = _PTBurnPfad.StartsWith("\\");
-			string text = "";
-			bool flag2 = true;
-			if (!flag)
+			bool netzwerkPfad = _PTBurnPfad.StartsWith("\\");
+			string filename = "";
+			bool kopiert = true;
+			if (!netzwerkPfad)
 			{
-				text = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
 			}
 			else
 			{
-				text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
 				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName);
 			}
 			try
 			{
-				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, text, overwrite: true);
+				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, filename, overwrite: true);
 			}
 			catch (Exception)
 			{
-				flag2 = false;
+				kopiert = false;
 			}
 			// If the copy fails, this tick updates nothing and the display keeps its last values.
-			if (flag2)
+			if (kopiert)
 			{
-				CfgFile cfgFile = new CfgFile(text);
+				CfgFile cfgFile = new CfgFile(filename);
 				InkTyp0 = cfgFile.getValue("System", "CartridgeType0", false);
 				InkTyp1 = cfgFile.getValue("System", "CartridgeType1", false);
 				InkTyp2 = cfgFile.getValue("System", "CartridgeType2", false);
