@@ -215,7 +215,7 @@ namespace RoboterStatus
 
             // The original client size is kept as the scroll panel's minimum. Once the window
             // shrinks below it, scrollbars appear.
-            var endBildschirmAgh = f.ClientSize;
+            var originalGroesse = f.ClientSize;
             // Paired with ResumeLayout at the end, so the controls are not laid out again for
             // every move.
             f.SuspendLayout();
@@ -225,14 +225,14 @@ namespace RoboterStatus
                 // feste Leiste am unteren Rand.
                 var scroll = new Panel
                 {
-                    Bounds = new Rectangle(Point.Empty, endBildschirmAgh),
+                    Bounds = new Rectangle(Point.Empty, originalGroesse),
                     AutoScroll = true,
-                    AutoScrollMinSize = endBildschirmAgh,
+                    AutoScrollMinSize = originalGroesse,
                     BackColor = Background,
                 };
                 var leiste = new Panel
                 {
-                    Width = endBildschirmAgh.Width,
+                    Width = originalGroesse.Width,
                     Height = primaer.Height + 16,
                     BackColor = Background,
                 };
