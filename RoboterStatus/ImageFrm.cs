@@ -376,13 +376,13 @@ namespace RoboterStatus
 		/// <summary>
 		/// The argument is ignored, and every job gets BurnSpeed 100.
 		/// </summary>
-		private string GetBurnSpeed(string SollGeschwindigkeit)
+		private string GetBurnSpeed(string MedienTyp)
 		{
 			// always burn at maximum speed
 			return "100";
 		}
 
-		private void JobAnlegen(string BurnSpeed)
+		private void JobAnlegen(string MedienTyp)
 		{
 			string myExtension = "";
 			// Without load balancing, i jumps straight to the copy count, so one file

@@ -305,7 +305,7 @@ namespace RoboterStatus
         {
             Abbruch = true;
         }
-        private string GetBurnSpeed(string IstGeschwindigkeit)
+        private string GetBurnSpeed(string MedienTyp)
         {
             // The media type is ignored, and the speed is always "100".
             return "100";
