@@ -180,7 +180,7 @@ namespace RoboterStatus
 			_MedienTyp = comboBox1.SelectedItem.ToString();
 		}
 
-		private void JobFrm_Load(object sender, System.EventArgs e)
+		private void ImageFrm_Load(object sender, System.EventArgs e)
 		{
 			// Sets the item to the first item
 			comboBox1.SelectedItem = "CD";
@@ -983,7 +983,7 @@ namespace RoboterStatus
 			this.Name = "ImageFrm";
 			this.ShowInTaskbar = false;
 			this.Text = "ImageFrm";
-			this.Load += new System.EventHandler(this.JobFrm_Load);
+			this.Load += new System.EventHandler(this.ImageFrm_Load);
 			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ImageFrm_KeyPress);
 			((System.ComponentModel.ISupportInitialize)(this.num_copies)).EndInit();
 			this.groupBox1.ResumeLayout(false);
