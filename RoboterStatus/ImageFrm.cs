@@ -404,7 +404,7 @@ namespace RoboterStatus
 					{
 						jrq.WriteLine("RobotName = " + _RoboterName);
 					}
-					#endregion WritreRobotName
+					#endregion WriteRobotName
 					jrq.WriteLine("ImageFile = " + _ServerPTBurn + "\\" + ZeitDatei + "\\" + Path.GetFileName(_ISOFile[0]));
 					jrq.WriteLine("ClientID = " + SystemInformation.ComputerName.ToString());
 					#region WriteDeleteFiles
