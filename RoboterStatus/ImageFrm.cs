@@ -443,8 +443,8 @@ namespace RoboterStatus
 						if (rb_print_self.Checked == true && File.Exists(tb_Druckdatei.Text))
 						{
 							// Dateiendung auslesen
-							FileInfo my = new FileInfo(tb_Druckdatei.Text);
-							myExtension = my.Extension;
+							FileInfo info = new FileInfo(tb_Druckdatei.Text);
+							myExtension = info.Extension;
 							// Every iteration copies the label to the same target, overwriting it.
 							File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + myExtension, true);
 							jrq.WriteLine("PrintLabel = " + _ServerPTBurn + "\\" + ZeitDatei + myExtension);

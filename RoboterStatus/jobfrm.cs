@@ -101,17 +101,17 @@ namespace RoboterStatus
             {
                 tb_pfad.Text = folderBrowserDialog.SelectedPath;
                 // Integer division truncates, e.g. 1,572,864 bytes gives 1 MB.
-                int num = Convert.ToInt32(GetDirectorySize(tb_pfad.Text, true) / 1024L / 1024L);
-                lb_megabyte.Text = num.ToString() + "MB";
+                int size = Convert.ToInt32(GetDirectorySize(tb_pfad.Text, true) / 1024L / 1024L);
+                lb_megabyte.Text = size.ToString() + "MB";
                 // A size equal to the media maximum is still accepted. Only a larger size clears
                 // the path.
-                if ((long) num > pg_datenmenge.Maximum)
+                if ((long) size > pg_datenmenge.Maximum)
                 {
                     IxnotorDialog.Show("Du hast zu viele Dateien ausgewählt! Wir können das nicht brennen");
                     tb_pfad.Text = "";
                 }
                 else
-                    pg_datenmenge.Value = num;
+                    pg_datenmenge.Value = size;
             }
         }
         /// <summary>
@@ -318,7 +318,7 @@ namespace RoboterStatus
         /// </summary>
         private void JobAnlegen()
         {
-            string str1 = "";
+            string extension = "";
             for (int index = 0; index < (int)num_copies.Value; ++index)
             {
                 if (!check_Loadbalance.Checked)
@@ -347,9 +347,9 @@ namespace RoboterStatus
                         if (rb_print_self.Checked && System.IO.File.Exists(tb_Druckdatei.Text))
                         {
                             FileInfo fileInfo = new FileInfo(tb_Druckdatei.Text);
-                            str1 = fileInfo.Extension;
-                            System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + str1, true);
-                            jrqDatei.WriteLine("PrintLabel = " + _ServerPTBurn + "\\" + ZeitDatei + str1);
+                            extension = fileInfo.Extension;
+                            System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + extension, true);
+                            jrqDatei.WriteLine("PrintLabel = " + _ServerPTBurn + "\\" + ZeitDatei + extension);
                         }
                         if (rb_print_form.Checked)
                         {
