@@ -175,11 +175,11 @@ namespace RoboterStatus
                     Directory.CreateDirectory(_PTBurnPfad + "\\" + ZeitDatei);
                     CopyFiles.CopyFiles kopierer = new CopyFiles.CopyFiles(lieder, _PTBurnPfad + "\\" + ZeitDatei);
                     DIA_CopyFiles diaCopyFiles = new DIA_CopyFiles();
-                    diaCopyFiles.SynchronizationObject = (ISynchronizeInvoke)this;
+                    diaCopyFiles.SynchronizationObject = this;
                     kopierer.EV_copyComplete += new CopyFiles.CopyFiles.DEL_copyComplete(Kopierer_EV_copyComplete);
                     kopierer.EV_copyCanceled += new CopyFiles.CopyFiles.DEL_copyCanceled(Kopierer_EV_copyCanceled);
                     btn_start.Enabled = false;
-                    kopierer.CopyAsync((ICopyFilesDiag)diaCopyFiles);
+                    kopierer.CopyAsync(diaCopyFiles);
                 }
                 catch (Exception)
                 {
@@ -220,7 +220,7 @@ namespace RoboterStatus
                     // Ein AudioTrack je Lied, in der Reihenfolge der Liste.
                     foreach (ListViewItem lied in listView_Lieder.Items)
                         jrqDatei.WriteLine("AudioTrack = " + _ServerPTBurn + "\\" + ZeitDatei + "\\" + Path.GetFileName((string)lied.Tag));
-                    jrqDatei.WriteLine("ClientID = " + SystemInformation.ComputerName.ToString());
+                    jrqDatei.WriteLine("ClientID = " + SystemInformation.ComputerName);
                     jrqDatei.WriteLine("BurnSpeed = 100");
                     if (!check_Loadbalance.Checked)
                         jrqDatei.WriteLine("DeleteFiles = YES");

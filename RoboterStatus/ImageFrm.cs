@@ -406,7 +406,7 @@ namespace RoboterStatus
 					}
 					#endregion WriteRobotName
 					jrq.WriteLine("ImageFile = " + _ServerPTBurn + "\\" + ZeitDatei + "\\" + Path.GetFileName(_ISOFile[0]));
-					jrq.WriteLine("ClientID = " + SystemInformation.ComputerName.ToString());
+					jrq.WriteLine("ClientID = " + SystemInformation.ComputerName);
 					#region WriteDeleteFiles
 					// All balanced jobs point at the same image file, so only the single
 					// unbalanced job asks for DeleteFiles.

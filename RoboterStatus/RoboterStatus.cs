@@ -1234,7 +1234,7 @@ namespace RoboterStatus
 		private void dataGridView1_DoubleClick(object sender, EventArgs e)
 		{
 			List<JobKlasse> list = new List<JobKlasse>();
-			foreach (DataGridViewRow item in (IEnumerable)dataGridView1.Rows)
+			foreach (DataGridViewRow item in dataGridView1.Rows)
 			{
 				JobKlasse jobKlasse = new JobKlasse();
 				try

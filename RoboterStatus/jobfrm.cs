@@ -80,7 +80,7 @@ namespace RoboterStatus
         }
         private void btn_print_Click(object sender, EventArgs e)
         {
-            FileDialog fileDialog = (FileDialog)new OpenFileDialog();
+            FileDialog fileDialog = new OpenFileDialog();
             fileDialog.RestoreDirectory = true;
             fileDialog.Filter = "Surething files (*.std)|*.std|bmp files (*.bmp)|*.bmp|JPG files (*.jpg)|*.jpg";
             if (fileDialog.ShowDialog() == DialogResult.OK)
@@ -105,7 +105,7 @@ namespace RoboterStatus
                 lb_megabyte.Text = size.ToString() + "MB";
                 // A size equal to the media maximum is still accepted. Only a larger size clears
                 // the path.
-                if ((long) size > pg_datenmenge.Maximum)
+                if (size > pg_datenmenge.Maximum)
                 {
                     IxnotorDialog.Show("Du hast zu viele Dateien ausgewählt! Wir können das nicht brennen");
                     tb_pfad.Text = "";
@@ -256,10 +256,10 @@ namespace RoboterStatus
                     Directory.CreateDirectory(_PTBurnPfad + "\\" + ZeitDatei);
                     CopyFiles.CopyFiles kopierer = new CopyFiles.CopyFiles(tb_pfad.Text, _PTBurnPfad + "\\" + ZeitDatei);
                     DIA_CopyFiles diaCopyFiles = new DIA_CopyFiles();
-                    diaCopyFiles.SynchronizationObject = (ISynchronizeInvoke)this;
+                    diaCopyFiles.SynchronizationObject = this;
                     kopierer.EV_copyComplete += new CopyFiles.CopyFiles.DEL_copyComplete(Kopierer_EV_copyComplete);
                     kopierer.EV_copyCanceled += new CopyFiles.CopyFiles.DEL_copyCanceled(Kopierer_EV_copyCanceled);
-                    kopierer.CopyAsync((ICopyFilesDiag)diaCopyFiles);
+                    kopierer.CopyAsync(diaCopyFiles);
                 }
                 catch (Exception ex)
                 {
@@ -330,7 +330,7 @@ namespace RoboterStatus
                     if (!check_Loadbalance.Checked)
                         jrqDatei.WriteLine("RobotName = " + _RoboterName);
                     jrqDatei.WriteLine("Data = " + _ServerPTBurn + "\\" + ZeitDatei);
-                    jrqDatei.WriteLine("ClientID = " + SystemInformation.ComputerName.ToString());
+                    jrqDatei.WriteLine("ClientID = " + SystemInformation.ComputerName);
                     jrqDatei.WriteLine("VolumeName = " + (textBoxVolume.Text.Length > 0 ? textBoxVolume.Text : "ixnotor_de"));
                     jrqDatei.WriteLine("BurnSpeed = " + GetBurnSpeed(_MedienTyp));
                     if (!check_Loadbalance.Checked)
@@ -421,7 +421,7 @@ namespace RoboterStatus
                 streamWriter.Close();
             }
             string FilePath = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
-            int num = (int)new Preview(FilePath).ShowDialog();
+            new Preview(FilePath).ShowDialog();
             try
             {
                 if (System.IO.File.Exists(FilePath))
@@ -458,7 +458,7 @@ namespace RoboterStatus
                 streamWriter.Close();
             }
             string FilePath = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
-            int num = (int)new Preview(FilePath).ShowDialog();
+            new Preview(FilePath).ShowDialog();
             try
             {
                 if (System.IO.File.Exists(FilePath))
