@@ -195,8 +195,7 @@ namespace RoboterStatus
 
         private void RobotConfigFrm_Load(object sender, EventArgs e)
         {
-            string[] mediumTypes = MedienTyp;
-            foreach (string item in mediumTypes)
+            foreach (string item in MedienTyp)
             {
                 cb_binLeft.Items.Add(item);
                 cb_binRight.Items.Add(item);

@@ -205,8 +205,7 @@ namespace RoboterStatus
                 {
                     foreach (string subDirectory in Directory.GetDirectories(path))
                     {
-                        string path2 = subDirectory;
-                        result = checked(result + GetDirectorySize(path2, includeSubDirectories));
+                        result = checked(result + GetDirectorySize(subDirectory, includeSubDirectories));
                     }
                 }
                 catch
