@@ -108,7 +108,7 @@ namespace RoboterStatus
 
 		private string _RobotName = "";
 
-		private string _RobotINiFile = "";
+		private string _RobotIniFile = "";
 
 		private string _PTBurnPfad = "";
 
@@ -212,7 +212,7 @@ namespace RoboterStatus
 			// Polling starts on load only if a burn folder is set and exists and an ini name is
 			// present. Otherwise the panel stays blank until TimerEnabled or RoboterIniFile
 			// enables it.
-			if (_PTBurnPfad.Length > 2 && _RobotINiFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
+			if (_PTBurnPfad.Length > 2 && _RobotIniFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
 			{
 				IniTimer.Enabled = true;
 			}
@@ -383,14 +383,14 @@ namespace RoboterStatus
 		{
 			get
 			{
-				return _RobotINiFile;
+				return _RobotIniFile;
 			}
 			set
 			{
-				_RobotINiFile = value;
+				_RobotIniFile = value;
 				// The status file is copied once right away, and the poll timer starts only if
 				// that copy succeeds. A missing file or a failed copy leaves the timer off.
-				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotINiFile))
+				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotIniFile))
 				{
 					try
 					{
@@ -402,7 +402,7 @@ namespace RoboterStatus
 						// still started.
 						if (_RechnerName != "")
 						{
-							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile, true);
+							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile, true);
 						}
 						IniTimer.Enabled = true;
 					}
@@ -761,7 +761,7 @@ namespace RoboterStatus
 				// The path is built from the current burn folder and machine name, so PTBurnPfad
 				// must be set before RoboterName. A later RoboterIniFile assignment replaces this
 				// value again.
-				_RobotINiFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
+				_RobotIniFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
 			}
 		}
 
@@ -1226,7 +1226,7 @@ namespace RoboterStatus
 
 		private void showIniToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			FormIniShow formIniShow = new FormIniShow(_RobotINiFile, _RobotName);
+			FormIniShow formIniShow = new FormIniShow(_RobotIniFile, _RobotName);
 			formIniShow.ShowDialog();
 		}
 
@@ -1401,11 +1401,11 @@ namespace RoboterStatus
 			bool kopiert = true;
 			if (!netzwerkPfad)
 			{
-				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 			}
 			else
 			{
-				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName);
 			}
 			try
@@ -1413,7 +1413,7 @@ namespace RoboterStatus
 				// The status file is copied before it is parsed, so the reader works on its own
 				// snapshot. If the copy throws for any reason, nothing below runs for this tick
 				// and the panel keeps its last values.
-				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, filename, true);
+				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, filename, true);
 			}
 			catch (Exception)
 			{

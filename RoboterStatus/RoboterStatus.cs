@@ -59,7 +59,7 @@ namespace RoboterStatus
 
 		private string _RobotName = "";
 
-		private string _RobotINiFile = "";
+		private string _RobotIniFile = "";
 
 		private string _PTBurnPfad = "";
 
@@ -216,7 +216,7 @@ namespace RoboterStatus
 			this.pictureRightBin.Image = Bilder.BIN0;
 			// Polling starts on load only for an existing path and a status file name longer than
 			// 4 characters. FillDriveStati runs before any drive state can be read.
-			if (_PTBurnPfad.Length > 2 && _RobotINiFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
+			if (_PTBurnPfad.Length > 2 && _RobotIniFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
 			{
 				IniTimer.Enabled = true;
 			}
@@ -395,15 +395,15 @@ namespace RoboterStatus
 		{
 			get
 			{
-				return _RobotINiFile;
+				return _RobotIniFile;
 			}
 			// Copies the status file into the per-machine folder. The timer runs only when the
 			// file exists and the copy succeeded, so polling never starts against a missing
 			// source.
 			set
 			{
-				_RobotINiFile = value;
-				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotINiFile))
+				_RobotIniFile = value;
+				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotIniFile))
 				{
 					try
 					{
@@ -413,7 +413,7 @@ namespace RoboterStatus
 						}
 						if (_RechnerName != "")
 						{
-							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile, overwrite: true);
+							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile, overwrite: true);
 						}
 						IniTimer.Enabled = true;
 					}
@@ -752,7 +752,7 @@ namespace RoboterStatus
 			{
 				_RobotName = value;
 				toolTip1.SetToolTip(pictureBox, RStatusSprache.ClickForMoreInfo + _RobotName);
-				_RobotINiFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
+				_RobotIniFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
 			}
 		}
 
@@ -1224,7 +1224,7 @@ namespace RoboterStatus
 
 		private void showIniToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			new FormIniShow(_PTBurnPfad + "\\Status\\" + _RobotINiFile, _RobotName).ShowDialog();
+			new FormIniShow(_PTBurnPfad + "\\Status\\" + _RobotIniFile, _RobotName).ShowDialog();
 		}
 
 		/// <summary>
@@ -1394,16 +1394,16 @@ namespace RoboterStatus
 			bool kopiert = true;
 			if (!netzwerkPfad)
 			{
-				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 			}
 			else
 			{
-				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName);
 			}
 			try
 			{
-				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, filename, overwrite: true);
+				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, filename, overwrite: true);
 			}
 			catch (Exception)
 			{
