@@ -180,7 +180,7 @@ namespace RoboterStatus
 			_MedienTyp = comboBox1.SelectedItem.ToString();
 		}
 
-		private void JobFrm_Load(object sender, System.EventArgs e)
+		private void ImageFrm_Load(object sender, System.EventArgs e)
 		{
 			// Sets the item to the first item
 			comboBox1.SelectedItem = "CD";
@@ -376,13 +376,13 @@ namespace RoboterStatus
 		/// <summary>
 		/// The argument is ignored, and every job gets BurnSpeed 100.
 		/// </summary>
-		private string GetBurnSpeed(string SollGeschwindigkeit)
+		private string GetBurnSpeed(string MedienTyp)
 		{
 			// always burn at maximum speed
 			return "100";
 		}
 
-		private void JobAnlegen(string BurnSpeed)
+		private void JobAnlegen(string MedienTyp)
 		{
 			string myExtension = "";
 			// Without load balancing, i jumps straight to the copy count, so one file
@@ -404,9 +404,9 @@ namespace RoboterStatus
 					{
 						jrq.WriteLine("RobotName = " + _RoboterName);
 					}
-					#endregion WritreRobotName
+					#endregion WriteRobotName
 					jrq.WriteLine("ImageFile = " + _ServerPTBurn + "\\" + ZeitDatei + "\\" + Path.GetFileName(_ISOFile[0]));
-					jrq.WriteLine("ClientID = " + SystemInformation.ComputerName.ToString());
+					jrq.WriteLine("ClientID = " + SystemInformation.ComputerName);
 					#region WriteDeleteFiles
 					// All balanced jobs point at the same image file, so only the single
 					// unbalanced job asks for DeleteFiles.
@@ -443,8 +443,8 @@ namespace RoboterStatus
 						if (rb_print_self.Checked == true && File.Exists(tb_Druckdatei.Text))
 						{
 							// Dateiendung auslesen
-							FileInfo my = new FileInfo(tb_Druckdatei.Text);
-							myExtension = my.Extension;
+							FileInfo info = new FileInfo(tb_Druckdatei.Text);
+							myExtension = info.Extension;
 							// Every iteration copies the label to the same target, overwriting it.
 							File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + myExtension, true);
 							jrq.WriteLine("PrintLabel = " + _ServerPTBurn + "\\" + ZeitDatei + myExtension);
@@ -983,7 +983,7 @@ namespace RoboterStatus
 			this.Name = "ImageFrm";
 			this.ShowInTaskbar = false;
 			this.Text = "ImageFrm";
-			this.Load += new System.EventHandler(this.JobFrm_Load);
+			this.Load += new System.EventHandler(this.ImageFrm_Load);
 			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ImageFrm_KeyPress);
 			((System.ComponentModel.ISupportInitialize)(this.num_copies)).EndInit();
 			this.groupBox1.ResumeLayout(false);

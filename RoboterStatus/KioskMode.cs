@@ -6,14 +6,14 @@ namespace RoboterStatus
     /// <summary>
     /// Carries the path of the robot configuration file that changed.
     /// </summary>
-    public class MyEventArgs : EventArgs
+    public class RoboterConfigChangedEventArgs : EventArgs
     {
         private string RoboterXMLFile = "";
 
         /// <summary>
         /// The path is stored as given; null or empty is not rejected.
         /// </summary>
-        public MyEventArgs(string _XMLDatei)
+        public RoboterConfigChangedEventArgs(string _XMLDatei)
         {
             RoboterXMLFile = _XMLDatei;
         }
@@ -27,12 +27,12 @@ namespace RoboterStatus
     /// <summary>
     /// Tells listeners to switch kiosk mode on or off for the named robot.
     /// </summary>
-    public class KioskModeEventArts : EventArgs
+    public class KioskModeEventArgs : EventArgs
     {
         public bool KioskModeAn = true;
         public string RoboterName = "";
 
-        public KioskModeEventArts(bool Anstellen, string _RoboterName)
+        public KioskModeEventArgs(bool Anstellen, string _RoboterName)
         {
             KioskModeAn = Anstellen;
             RoboterName = _RoboterName;

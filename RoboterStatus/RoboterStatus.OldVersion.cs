@@ -108,7 +108,7 @@ namespace RoboterStatus
 
 		private string _RobotName = "";
 
-		private string _RobotINiFile = "";
+		private string _RobotIniFile = "";
 
 		private string _PTBurnPfad = "";
 
@@ -192,7 +192,7 @@ namespace RoboterStatus
 		}
 
 
-		protected virtual void OnRoboterChangedEvent(MyEventArgs e)
+		protected virtual void OnRoboterChangedEvent(RoboterConfigChangedEventArgs e)
 		{
 			RoboterConfigChangedEvent(this, e);
 		}
@@ -212,7 +212,7 @@ namespace RoboterStatus
 			// Polling starts on load only if a burn folder is set and exists and an ini name is
 			// present. Otherwise the panel stays blank until TimerEnabled or RoboterIniFile
 			// enables it.
-			if (_PTBurnPfad.Length > 2 && _RobotINiFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
+			if (_PTBurnPfad.Length > 2 && _RobotIniFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
 			{
 				IniTimer.Enabled = true;
 			}
@@ -383,14 +383,14 @@ namespace RoboterStatus
 		{
 			get
 			{
-				return _RobotINiFile;
+				return _RobotIniFile;
 			}
 			set
 			{
-				_RobotINiFile = value;
+				_RobotIniFile = value;
 				// The status file is copied once right away, and the poll timer starts only if
 				// that copy succeeds. A missing file or a failed copy leaves the timer off.
-				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotINiFile))
+				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotIniFile))
 				{
 					try
 					{
@@ -402,7 +402,7 @@ namespace RoboterStatus
 						// still started.
 						if (_RechnerName != "")
 						{
-							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile, true);
+							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile, true);
 						}
 						IniTimer.Enabled = true;
 					}
@@ -761,7 +761,7 @@ namespace RoboterStatus
 				// The path is built from the current burn folder and machine name, so PTBurnPfad
 				// must be set before RoboterName. A later RoboterIniFile assignment replaces this
 				// value again.
-				_RobotINiFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
+				_RobotIniFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
 			}
 		}
 
@@ -1226,7 +1226,7 @@ namespace RoboterStatus
 
 		private void showIniToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			FormIniShow formIniShow = new FormIniShow(_RobotINiFile, _RobotName);
+			FormIniShow formIniShow = new FormIniShow(_RobotIniFile, _RobotName);
 			formIniShow.ShowDialog();
 		}
 
@@ -1385,7 +1385,7 @@ namespace RoboterStatus
 			{
 				// Listeners are told only when the dialog ends with OK, but the XML is reloaded in
 				// every case so the labels match the file.
-				OnRoboterChangedEvent(new MyEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
+				OnRoboterChangedEvent(new RoboterConfigChangedEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
 			}
 			XMLLaden();
 		}
@@ -1396,16 +1396,16 @@ namespace RoboterStatus
 			// A burn folder path that starts with a backslash (a network share) puts the
 			// per-machine copy under the user's application data folder instead of under the
 			// share. Other paths keep the copy in Status\<machine name> beside the source file.
-			bool flag = _PTBurnPfad.StartsWith("\\");
+			bool netzwerkPfad = _PTBurnPfad.StartsWith("\\");
 			string filename = "";
-			bool flag2 = true;
-			if (!flag)
+			bool kopiert = true;
+			if (!netzwerkPfad)
 			{
-				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 			}
 			else
 			{
-				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName);
 			}
 			try
@@ -1413,13 +1413,13 @@ namespace RoboterStatus
 				// The status file is copied before it is parsed, so the reader works on its own
 				// snapshot. If the copy throws for any reason, nothing below runs for this tick
 				// and the panel keeps its last values.
-				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, filename, true);
+				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, filename, true);
 			}
 			catch (Exception)
 			{
-				flag2 = false;
+				kopiert = false;
 			}
-			if (flag2)
+			if (kopiert)
 			{
 				CfgFile cfgFile = new CfgFile(filename);
 				// The cartridge types must be assigned before the fill levels. The InkFill setters

@@ -15,7 +15,7 @@ namespace RoboterStatus
 {
 	public class RoboterStatus : UserControl
 	{
-		public delegate void RoboterConfigChanged(object source, MyEventArgs e);
+		public delegate void RoboterConfigChanged(object source, RoboterConfigChangedEventArgs e);
 
 		private short _InkType0;
 
@@ -59,7 +59,7 @@ namespace RoboterStatus
 
 		private string _RobotName = "";
 
-		private string _RobotINiFile = "";
+		private string _RobotIniFile = "";
 
 		private string _PTBurnPfad = "";
 
@@ -195,7 +195,7 @@ namespace RoboterStatus
 			_RechnerName = Environment.MachineName;
 		}
 
-		protected virtual void OnRoboterChangedEvent(MyEventArgs e)
+		protected virtual void OnRoboterChangedEvent(RoboterConfigChangedEventArgs e)
 		{
 			if (this.RoboterConfigChangedEvent != null)
 			{
@@ -216,7 +216,7 @@ namespace RoboterStatus
 			this.pictureRightBin.Image = Bilder.BIN0;
 			// Polling starts on load only for an existing path and a status file name longer than
 			// 4 characters. FillDriveStati runs before any drive state can be read.
-			if (_PTBurnPfad.Length > 2 && _RobotINiFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
+			if (_PTBurnPfad.Length > 2 && _RobotIniFile.Length > 4 && _PTBurnPfad.Length > 4 && Directory.Exists(_PTBurnPfad))
 			{
 				IniTimer.Enabled = true;
 			}
@@ -395,15 +395,15 @@ namespace RoboterStatus
 		{
 			get
 			{
-				return _RobotINiFile;
+				return _RobotIniFile;
 			}
 			// Copies the status file into the per-machine folder. The timer runs only when the
 			// file exists and the copy succeeded, so polling never starts against a missing
 			// source.
 			set
 			{
-				_RobotINiFile = value;
-				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotINiFile))
+				_RobotIniFile = value;
+				if (File.Exists(_PTBurnPfad + "\\Status\\" + _RobotIniFile))
 				{
 					try
 					{
@@ -413,7 +413,7 @@ namespace RoboterStatus
 						}
 						if (_RechnerName != "")
 						{
-							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile, overwrite: true);
+							File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile, overwrite: true);
 						}
 						IniTimer.Enabled = true;
 					}
@@ -752,7 +752,7 @@ namespace RoboterStatus
 			{
 				_RobotName = value;
 				toolTip1.SetToolTip(pictureBox, RStatusSprache.ClickForMoreInfo + _RobotName);
-				_RobotINiFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
+				_RobotIniFile = Path.Combine(_PTBurnPfad + "\\status\\" + _RechnerName, _RobotName + ".txt");
 			}
 		}
 
@@ -1224,7 +1224,7 @@ namespace RoboterStatus
 
 		private void showIniToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			new FormIniShow(_PTBurnPfad + "\\Status\\" + _RobotINiFile, _RobotName).ShowDialog();
+			new FormIniShow(_PTBurnPfad + "\\Status\\" + _RobotIniFile, _RobotName).ShowDialog();
 		}
 
 		/// <summary>
@@ -1234,7 +1234,7 @@ namespace RoboterStatus
 		private void dataGridView1_DoubleClick(object sender, EventArgs e)
 		{
 			List<JobKlasse> list = new List<JobKlasse>();
-			foreach (DataGridViewRow item in (IEnumerable)dataGridView1.Rows)
+			foreach (DataGridViewRow item in dataGridView1.Rows)
 			{
 				JobKlasse jobKlasse = new JobKlasse();
 				try
@@ -1374,7 +1374,7 @@ namespace RoboterStatus
 		{
 			if (new RobotConfigFrm(_PTBurnPfad, RoboterName, _RobotType.ToString(), DruckkonfigEinblenden).ShowDialog() == DialogResult.OK)
 			{
-				OnRoboterChangedEvent(new MyEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
+				OnRoboterChangedEvent(new RoboterConfigChangedEventArgs(_PTBurnPfad + "\\Status\\" + RoboterName + ".xml"));
 			}
 			XMLLaden();
 		}
@@ -1389,30 +1389,30 @@ namespace RoboterStatus
 			// When the path starts with a backslash, the working copy goes under the user's
 			// roaming application data instead of the Status folder of the share. The values are
 			// parsed from this copy; the robot's own file is only read by File.Copy.
-			bool flag = _PTBurnPfad.StartsWith("\\");
-			string text = "";
-			bool flag2 = true;
-			if (!flag)
+			bool netzwerkPfad = _PTBurnPfad.StartsWith("\\");
+			string filename = "";
+			bool kopiert = true;
+			if (!netzwerkPfad)
 			{
-				text = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = _PTBurnPfad + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 			}
 			else
 			{
-				text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotINiFile;
+				filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName + "\\" + _RobotIniFile;
 				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Status\\" + _RechnerName);
 			}
 			try
 			{
-				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotINiFile, text, overwrite: true);
+				File.Copy(_PTBurnPfad + "\\Status\\" + _RobotIniFile, filename, overwrite: true);
 			}
 			catch (Exception)
 			{
-				flag2 = false;
+				kopiert = false;
 			}
 			// If the copy fails, this tick updates nothing and the display keeps its last values.
-			if (flag2)
+			if (kopiert)
 			{
-				CfgFile cfgFile = new CfgFile(text);
+				CfgFile cfgFile = new CfgFile(filename);
 				InkTyp0 = cfgFile.getValue("System", "CartridgeType0", false);
 				InkTyp1 = cfgFile.getValue("System", "CartridgeType1", false);
 				InkTyp2 = cfgFile.getValue("System", "CartridgeType2", false);

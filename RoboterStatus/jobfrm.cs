@@ -80,7 +80,7 @@ namespace RoboterStatus
         }
         private void btn_print_Click(object sender, EventArgs e)
         {
-            FileDialog fileDialog = (FileDialog)new OpenFileDialog();
+            FileDialog fileDialog = new OpenFileDialog();
             fileDialog.RestoreDirectory = true;
             fileDialog.Filter = "Surething files (*.std)|*.std|bmp files (*.bmp)|*.bmp|JPG files (*.jpg)|*.jpg";
             if (fileDialog.ShowDialog() == DialogResult.OK)
@@ -101,17 +101,17 @@ namespace RoboterStatus
             {
                 tb_pfad.Text = folderBrowserDialog.SelectedPath;
                 // Integer division truncates, e.g. 1,572,864 bytes gives 1 MB.
-                int num = Convert.ToInt32(GetDirectorySize(tb_pfad.Text, true) / 1024L / 1024L);
-                lb_megabyte.Text = num.ToString() + "MB";
+                int size = Convert.ToInt32(GetDirectorySize(tb_pfad.Text, true) / 1024L / 1024L);
+                lb_megabyte.Text = size.ToString() + "MB";
                 // A size equal to the media maximum is still accepted. Only a larger size clears
                 // the path.
-                if ((long) num > pg_datenmenge.Maximum)
+                if (size > pg_datenmenge.Maximum)
                 {
                     IxnotorDialog.Show("Du hast zu viele Dateien ausgewählt! Wir können das nicht brennen");
                     tb_pfad.Text = "";
                 }
                 else
-                    pg_datenmenge.Value = num;
+                    pg_datenmenge.Value = size;
             }
         }
         /// <summary>
@@ -205,8 +205,7 @@ namespace RoboterStatus
                 {
                     foreach (string subDirectory in Directory.GetDirectories(path))
                     {
-                        string path2 = subDirectory;
-                        result = checked(result + GetDirectorySize(path2, includeSubDirectories));
+                        result = checked(result + GetDirectorySize(subDirectory, includeSubDirectories));
                     }
                 }
                 catch
@@ -256,10 +255,10 @@ namespace RoboterStatus
                     Directory.CreateDirectory(_PTBurnPfad + "\\" + ZeitDatei);
                     CopyFiles.CopyFiles kopierer = new CopyFiles.CopyFiles(tb_pfad.Text, _PTBurnPfad + "\\" + ZeitDatei);
                     DIA_CopyFiles diaCopyFiles = new DIA_CopyFiles();
-                    diaCopyFiles.SynchronizationObject = (ISynchronizeInvoke)this;
+                    diaCopyFiles.SynchronizationObject = this;
                     kopierer.EV_copyComplete += new CopyFiles.CopyFiles.DEL_copyComplete(Kopierer_EV_copyComplete);
                     kopierer.EV_copyCanceled += new CopyFiles.CopyFiles.DEL_copyCanceled(Kopierer_EV_copyCanceled);
-                    kopierer.CopyAsync((ICopyFilesDiag)diaCopyFiles);
+                    kopierer.CopyAsync(diaCopyFiles);
                 }
                 catch (Exception ex)
                 {
@@ -305,7 +304,7 @@ namespace RoboterStatus
         {
             Abbruch = true;
         }
-        private string GetBurnSpeed(string IstGeschwindigkeit)
+        private string GetBurnSpeed(string MedienTyp)
         {
             // The media type is ignored, and the speed is always "100".
             return "100";
@@ -318,7 +317,7 @@ namespace RoboterStatus
         /// </summary>
         private void JobAnlegen()
         {
-            string str1 = "";
+            string extension = "";
             for (int index = 0; index < (int)num_copies.Value; ++index)
             {
                 if (!check_Loadbalance.Checked)
@@ -330,7 +329,7 @@ namespace RoboterStatus
                     if (!check_Loadbalance.Checked)
                         jrqDatei.WriteLine("RobotName = " + _RoboterName);
                     jrqDatei.WriteLine("Data = " + _ServerPTBurn + "\\" + ZeitDatei);
-                    jrqDatei.WriteLine("ClientID = " + SystemInformation.ComputerName.ToString());
+                    jrqDatei.WriteLine("ClientID = " + SystemInformation.ComputerName);
                     jrqDatei.WriteLine("VolumeName = " + (textBoxVolume.Text.Length > 0 ? textBoxVolume.Text : "ixnotor_de"));
                     jrqDatei.WriteLine("BurnSpeed = " + GetBurnSpeed(_MedienTyp));
                     if (!check_Loadbalance.Checked)
@@ -347,9 +346,9 @@ namespace RoboterStatus
                         if (rb_print_self.Checked && System.IO.File.Exists(tb_Druckdatei.Text))
                         {
                             FileInfo fileInfo = new FileInfo(tb_Druckdatei.Text);
-                            str1 = fileInfo.Extension;
-                            System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + str1, true);
-                            jrqDatei.WriteLine("PrintLabel = " + _ServerPTBurn + "\\" + ZeitDatei + str1);
+                            extension = fileInfo.Extension;
+                            System.IO.File.Copy(tb_Druckdatei.Text, _PTBurnPfad + "\\" + ZeitDatei + extension, true);
+                            jrqDatei.WriteLine("PrintLabel = " + _ServerPTBurn + "\\" + ZeitDatei + extension);
                         }
                         if (rb_print_form.Checked)
                         {
@@ -421,7 +420,7 @@ namespace RoboterStatus
                 streamWriter.Close();
             }
             string FilePath = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
-            int num = (int)new Preview(FilePath).ShowDialog();
+            new Preview(FilePath).ShowDialog();
             try
             {
                 if (System.IO.File.Exists(FilePath))
@@ -458,7 +457,7 @@ namespace RoboterStatus
                 streamWriter.Close();
             }
             string FilePath = _PTBurnPfad + "\\" + ZeitDatei + ".jpg";
-            int num = (int)new Preview(FilePath).ShowDialog();
+            new Preview(FilePath).ShowDialog();
             try
             {
                 if (System.IO.File.Exists(FilePath))
